@@ -1,0 +1,10 @@
+namespace SocketModel
+{
+    /// <summary>
+    /// Adds no fields; only the inherited CommonProtocol properties exist here.
+    /// </summary>
+    public class AddProtocol:CommonProtocol
+    { 
+      
+    }
+}

@@ -1,0 +1,20 @@
+using BaseView;
+using QuestionMain.QuesGZ;
+
+namespace QuestionMain
+{
+    public class DTForYWFactory : IViewFactory
+    {
+        #region IViewFactory 成员
+
+        public V_View CreateView(string columnid)
+        {
+            // Builds the form for the given section without reading the layout mode.
+            FormJLForYW f= new FormJLForYW();
+            f.ColumnID = columnid;
+            return f;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,37 @@
+using BaseView;
+using QuestionMain.QuesView;
+using System.Windows.Forms;
+
+namespace QuestionMain
+{
+    public class QuesExamIndexFact : IViewFactory
+    {
+        #region IViewFactory 成员
+
+        public V_View CreateView(string columnid)
+        {
+            V_View f = null;
+            // Sizes match the layout, 980x620 windowed and 1200x752 full-screen; Fill then
+            // stretches the view to its host once docked.
+            if (F_Context.SizeMode == ESizeMode.Window)
+            {
+                f = new FormLessQues();
+                ((FormLessQues)f).ColumnID = columnid;
+                ((Control)f).Width = 980;
+                ((Control)f).Height = 620;
+                ((Control)f).Dock = DockStyle.Fill;
+            }
+            else if (F_Context.SizeMode == ESizeMode.FullScreen)
+            {
+                f = new FormLessQues();
+                ((FormLessQues)f).ColumnID = columnid;
+                ((Control)f).Width = 1200;
+                ((Control)f).Height = 752;
+                ((Control)f).Dock = DockStyle.Fill;
+            }
+            return f;
+        }
+
+        #endregion
+    }
+}
