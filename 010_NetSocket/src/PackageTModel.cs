@@ -101,6 +101,11 @@ namespace NetSocket
         {
             byte[] ret = null;
 
+            if (bytes.Length < size)
+            {
+                return bytes;
+            }
+
             string head = Encoding.UTF8.GetString(bytes, 0, size);
             int messageLen = 0;
             if (int.TryParse(head, out messageLen))

@@ -241,6 +241,12 @@ namespace NetSocket
         {
             IPAddress ipaddress = null;
 
+            // 配置了LocalIP时监听该地址
+            if (IPAddress.TryParse(ConfigHelper.GetAppSetting("LocalIP"), out ipaddress))
+            {
+                return ipaddress;
+            }
+
             IPAddress[] ips = Dns.GetHostAddresses(Dns.GetHostName());
 
             foreach (var ip in ips)
