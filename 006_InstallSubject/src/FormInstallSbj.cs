@@ -534,7 +534,7 @@ namespace InstallSubject
                 if (IsVliadeData(pathmain))
                 {
                     btnSrcPath.Enabled = false;
-                    IniFiles ini = new IniFiles(pathmain + "\\config.ini");
+                    IniFiles ini = new IniFiles(pathmain + "\\Config.ini");
                     SbjInstalDal dal = new SbjInstalDal();
                     // The model drives every later check, the lesson folder name and the saved
                     // row.
