@@ -11,12 +11,12 @@ namespace QuestionMain
         {
             V_View f=null;
             // Both layouts build the same form; if SizeMode is neither value, null is returned.
-            if (F_Context.SizeMode == ESizeMode.Window)
+            if (F_Context.SizeMode == ESizeMode.Size1024)
             {
                 f = new FormTSZS();
                 ((FormTSZS)f).ColumnID = columnid;
             }
-            else if (F_Context.SizeMode == ESizeMode.FullScreen)
+            else if (F_Context.SizeMode == ESizeMode.Size1600)
             {
                 f = new FormTSZS();
                 ((FormTSZS)f).ColumnID = columnid;

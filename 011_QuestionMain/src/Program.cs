@@ -22,11 +22,11 @@ namespace QuestionMain
             // windowed layout.
             if (size.Width >= 1600 && size.Height >= 900)
             {
-                F_Context.SizeMode = ESizeMode.FullScreen;
+                F_Context.SizeMode = ESizeMode.Size1600;
             }
             else
             {
-                F_Context.SizeMode = ESizeMode.Window;
+                F_Context.SizeMode = ESizeMode.Size1024;
             }
             FormMain fm1 = new FormMain();
             TestView f = new TestView();

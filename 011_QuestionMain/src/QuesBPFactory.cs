@@ -18,13 +18,13 @@ namespace QuestionMain
             // Replaces the last digit with one less: "A3" becomes "A2"; "A0" becomes "A-1".
             string paklessonid = columnid.Substring(0, columnid.Length - 1) + columntype.ToString();
             // If SizeMode is neither value, null is returned after the id has already been parsed.
-            if (F_Context.SizeMode == ESizeMode.Window)
+            if (F_Context.SizeMode == ESizeMode.Size1024)
             {
                 f = new QuesScreen();
                 ((QuesScreen)f).Columid = columnid;
                 ((QuesScreen)f).Paklessid = paklessonid;
             }
-            else if (F_Context.SizeMode == ESizeMode.FullScreen)
+            else if (F_Context.SizeMode == ESizeMode.Size1600)
             {
                 f = new QuesScreen1600();
                 ((QuesScreen1600)f).Columid = columnid;

@@ -13,7 +13,7 @@ namespace QuestionMain
             V_View f = null;
             // Sizes match the layout, 980x620 windowed and 1200x752 full-screen; Fill then
             // stretches the view to its host once docked.
-            if (F_Context.SizeMode == ESizeMode.Window)
+            if (F_Context.SizeMode == ESizeMode.Size1024)
             {
                 f = new FormLessQues();
                 ((FormLessQues)f).ColumnID = columnid;
@@ -21,7 +21,7 @@ namespace QuestionMain
                 ((Control)f).Height = 620;
                 ((Control)f).Dock = DockStyle.Fill;
             }
-            else if (F_Context.SizeMode == ESizeMode.FullScreen)
+            else if (F_Context.SizeMode == ESizeMode.Size1600)
             {
                 f = new FormLessQues();
                 ((FormLessQues)f).ColumnID = columnid;

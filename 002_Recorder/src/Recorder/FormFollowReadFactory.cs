@@ -7,7 +7,7 @@ namespace Recorder
 		public V_View CreateView(string columnid)
 		{
 			V_View v_View = null;
-			if (BaseView.F_Context.SizeMode == ESizeMode.Normal)
+			if (BaseView.F_Context.SizeMode == ESizeMode.Size1024)
 			{
 				FormFollowRead FormFollowRead = new FormFollowRead
 				{
@@ -17,7 +17,7 @@ namespace Recorder
 				FormFollowRead.Init();
 				v_View = FormFollowRead;
 			}
-			else if (BaseView.F_Context.SizeMode == ESizeMode.Big)
+			else if (BaseView.F_Context.SizeMode == ESizeMode.Size1600)
 			{
 				BigFormFollowRead BigFormFollowRead = new BigFormFollowRead
 				{
@@ -26,7 +26,7 @@ namespace Recorder
 				BigFormFollowRead.Init();
 				v_View = BigFormFollowRead;
 			}
-			// Stays null when SizeMode is neither Normal nor Big.
+			// Stays null when SizeMode is neither Size1024 nor Size1600.
 			return v_View;
 		}
 	}

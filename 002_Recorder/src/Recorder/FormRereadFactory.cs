@@ -7,16 +7,16 @@ namespace Recorder
         public V_View CreateView(string columnid)
         {
             V_View form = null;
-            // Only Small1024 and Big1280 are handled; any other size mode returns null. Both
+            // Only Size1024 and Size1600 are handled; any other size mode returns null. Both
             // branches use the column id as both Catalogid and BlockID.
-            if (F_Context.SizeMode==ESizeMode.Small1024)
+            if (F_Context.SizeMode==ESizeMode.Size1024)
             {
                 form=new FormReread();
                 (form as FormReread).Catalogid = columnid;
                 (form as FormReread).BlockID = columnid;
             }
             else
-                if (F_Context.SizeMode == ESizeMode.Big1280)
+                if (F_Context.SizeMode == ESizeMode.Size1600)
                 {
                     form = new BigFormReread();
                     (form as BigFormReread).Catalogid = columnid;

@@ -19,7 +19,7 @@ namespace Recorder
             Application.SetCompatibleTextRenderingDefault(false);
             // Set before any view is created, because view factories choose the screen from
             // F_Context.SizeMode.
-            F_Context.SizeMode = ESizeMode.Small1024;
+            F_Context.SizeMode = ESizeMode.Size1024;
             FormMain formMain = new FormMain();
             V_View v = new FormRecList();
             formMain.ShowView(v);

@@ -649,12 +649,12 @@ namespace PeldaRix.MainView
         {
             ChromeUC.UC.ViewGFEntry win = new ChromeUC.UC.ViewGFEntry();
             win.YunID = obj;
-            if (F_Context.SizeMode == ESizeMode.S1024X768)
+            if (F_Context.SizeMode == ESizeMode.Size1024)
             {
                 win.Width = 1024;
                 win.Height = 768;
             }
-            else if (F_Context.SizeMode == ESizeMode.S1600X900)
+            else if (F_Context.SizeMode == ESizeMode.Size1600)
             {
                 win.Width = 1600;
                 win.Height = 900;

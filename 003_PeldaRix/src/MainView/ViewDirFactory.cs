@@ -10,13 +10,13 @@ namespace PeldaRix.MainView
             // Block and catalogue both take the column id.
             vd.BlockID = columnid;
             vd.CatalogID = columnid;
-            // Only A4 and A3 get a fixed size; other modes keep ViewDir's default size.
-            if (F_Context.SizeMode == ESizeMode.A4)
+            // Only Size1024 and Size1600 get a fixed size; other modes keep ViewDir's default size.
+            if (F_Context.SizeMode == ESizeMode.Size1024)
             {
                 vd.Width = 1024;
                 vd.Height = 768;
             }
-            else if (F_Context.SizeMode == ESizeMode.A3)
+            else if (F_Context.SizeMode == ESizeMode.Size1600)
             {
                 vd.Width = 1600;
                 vd.Height = 900;

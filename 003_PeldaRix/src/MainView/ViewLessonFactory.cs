@@ -10,14 +10,14 @@ namespace PeldaRix.MainView
             ViewLesson view = new ViewLesson();
             view.CatalogID = catalogid;
             view.BlockID = catalogid;
-            if (F_Context.SizeMode == ESizeMode.window1024)
+            if (F_Context.SizeMode == ESizeMode.Size1024)
             {
                 view.Width = 1024;
                 view.Height = 768;
             }
             // Width and height are not set in this mode, unlike the subject factory; only SetStyle
             // is called.
-            if (F_Context.SizeMode == ESizeMode.window1600900)
+            if (F_Context.SizeMode == ESizeMode.Size1600)
             {
                 view.SetStyle();
             }

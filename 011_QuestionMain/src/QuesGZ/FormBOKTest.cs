@@ -40,7 +40,7 @@ namespace QuestionMain.QuesGZ
 
         private void SetStyle()
         {
-            if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.ModeA)
+            if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Size1600)
             {
                 this.Size = new Size(1200, 752);
                 pictureBox1.Width = 1200;
@@ -77,7 +77,7 @@ namespace QuestionMain.QuesGZ
                     lb.AutoSize = false;
                     lb.TextAlign = ContentAlignment.MiddleLeft;
                     string mn = mainname;
-                    if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.ModeA)
+                    if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Size1600)
                     {
                         if (mn.Length > 12)
                             mn = mainname.Substring(0, 12) + "...";
@@ -90,7 +90,7 @@ namespace QuestionMain.QuesGZ
                     lb.Text = mn;
                     lb.Height = 32;
                     lb.ForeColor = Color.Black;
-                    if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.ModeA)
+                    if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Size1600)
                     {
                         lb.Width = 270;
                     }

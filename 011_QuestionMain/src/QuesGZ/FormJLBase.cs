@@ -63,7 +63,7 @@ namespace QuestionMain.QuesGZ
         {
             // In the large size mode the template is laid out for a 1200x752 window, and the
             // controls are moved to match it.
-            if (F_Context.SizeMode == ESizeMode.big1000)
+            if (F_Context.SizeMode == ESizeMode.Size1600)
             {
                 this.Size = new Size(1200, 752);
                 pictureBox1.Width = 1200;

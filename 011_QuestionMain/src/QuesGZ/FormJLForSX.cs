@@ -24,9 +24,9 @@ namespace QuestionMain.QuesGZ
 
         private void SetStyle()
         {
-            // The 1024x768 size mode enlarges the form and moves the title. Every other mode keeps
+            // The 1600x900 size mode enlarges the form and moves the title. Every other mode keeps
             // the designer layout.
-            if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.sm_1024_768)
+            if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Size1600)
             {
                 this.Size = new System.Drawing.Size(1200, 752);
                 this.lblmaintitle.Location = new Point(190, 82);

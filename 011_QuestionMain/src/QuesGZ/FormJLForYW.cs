@@ -25,10 +25,10 @@ namespace QuestionMain.QuesGZ
 
         private void SetStyle()
         {
-            if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.sm_1024_768)
+            if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Size1600)
             {
                 this.Size = new System.Drawing.Size(1200, 752);
-                // In 1024x768 mode all three header labels move down to the same row, y = 82.
+                // In 1600x900 mode all three header labels move down to the same row, y = 82.
                 this.lbtype.Location = new Point(30, 82);
                 this.lblmaintitle.Location = new Point(190, 82);
                 this.lblpoint.Location = new Point(770, 82);

@@ -22,9 +22,9 @@ namespace QuestionMain.QuesGZ
 
         private void SetStyle()
         {
-            // In 1024x768 mode the form is enlarged and the title moved. Other modes keep the
+            // In 1600x900 mode the form is enlarged and the title moved. Other modes keep the
             // designer layout.
-            if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.sm_1024_768)
+            if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Size1600)
             {
                 this.Size = new System.Drawing.Size(1200, 752);
                 this.lblmaintitle.Location = new Point(190, 82);

@@ -23,7 +23,7 @@ namespace QuestionMain.QuesGZ
 
         private void SetStyle()
         {
-            if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.sm_1024_768)
+            if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Size1600)
             {
                 this.Size = new System.Drawing.Size(1200, 752);
                 this.lblmaintitle.Location = new Point(190, 82);

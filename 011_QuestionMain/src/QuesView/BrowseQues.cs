@@ -58,9 +58,9 @@ namespace QuestionMain.QuesView
 
         private void SetStyle()
         {
-            // Only the 1024x768 mode resizes the form; in any other mode the designer client size
+            // Only the 1600x900 mode resizes the form; in any other mode the designer client size
             // of 970x610 stays.
-            if (F_Context.SizeMode == ESizeMode.MODE_1024_768)
+            if (F_Context.SizeMode == ESizeMode.Size1600)
             {
                 this.Size = new Size(1185, 741);
             }

@@ -101,8 +101,8 @@ namespace QuestionMain.QuesView
         }
         private void LoadPaper()
         {
-            // At 1024x768 the 1600 paper view is chosen; every other size mode gets QuesPaperInfo.
-            if (F_Context.SizeMode == ESizeMode.M1024_768)
+            // At 1600x900 the 1600 paper view is chosen; every other size mode gets QuesPaperInfo.
+            if (F_Context.SizeMode == ESizeMode.Size1600)
             {
                 QuesPaperInfo1600 qp = new QuesPaperInfo1600();
                 qp.ColumnID = _columnID;

@@ -37,8 +37,8 @@ namespace QuestionMain.QuesView
             }
             if (examtype.Equals("3"))
             {
-                // Only 1366x768 uses DTShower; every other size mode gets DTShower1600.
-                if (F_Context.SizeMode == ESizeMode.M1366_768)
+                // Only 1024x768 uses DTShower; every other size mode gets DTShower1600.
+                if (F_Context.SizeMode == ESizeMode.Size1024)
                 {
                     DTShower page = new DTShower();
                     page.ColumnID = this.ColumnID;

@@ -55,7 +55,7 @@ namespace QuestionMain.QuesView
 
         private void esize1600()
         {
-            if (F_Context.SizeMode == ESizeMode.W1600H900)
+            if (F_Context.SizeMode == ESizeMode.Size1600)
             {
                 this.Width = 1600;
                 this.Height = 900;

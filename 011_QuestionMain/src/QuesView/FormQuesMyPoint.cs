@@ -99,7 +99,7 @@ namespace QuestionMain.QuesView
         /// </summary>
         void esize1600()
         {
-            if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.sm1600x900)
+            if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Size1600)
             {
                 this.Width = 1600;
                 this.Height = 900;

@@ -43,7 +43,7 @@ namespace QuestionMain.QuesView
 
 		private void SetStyle()
 		{
-			if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Big)
+			if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Size1600)
 			{
 				base.Size = new Size(1200, 752);
 				this.panelLeft.Location = new Point(0, 0);
@@ -116,7 +116,7 @@ namespace QuestionMain.QuesView
 			// pass.
 			base.SuspendLayout();
 			this.setVolumeState();
-			if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Big)
+			if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Size1600)
 			{
 				this.panelLeft.Location = new Point(195, 1);
 			}
@@ -194,7 +194,7 @@ namespace QuestionMain.QuesView
 			this.panelLeft.Visible = false;
 			this.StopSound();
 			this.loadData(selectedIndex);
-			if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Big)
+			if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Size1600)
 			{
 				this.panelLeft.Location = new Point(195, 1);
 			}
@@ -301,7 +301,7 @@ namespace QuestionMain.QuesView
 			}
 			UtilControl.RichTextBoxShow.RTFShow rtfshow = new UtilControl.RichTextBoxShow.RTFShow();
 			rtfshow.Location = new Point(42, 70);
-			if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Big)
+			if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Size1600)
 			{
 				this.lblF1.Location = new Point(this.panleJX.Width / 2 - 120, 640);
 				this.lblFP.Location = new Point(this.panleJX.Width / 2, 640);
@@ -368,7 +368,7 @@ namespace QuestionMain.QuesView
 		{
 			base.SuspendLayout();
 			this.label1.Text = "请注意：这是正确的解法！";
-			if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Big)
+			if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Size1600)
 			{
 				this.panleJX.Location = new Point(383, 1);
 			}
@@ -397,7 +397,7 @@ namespace QuestionMain.QuesView
 		{
 			base.SuspendLayout();
 			this.panelLeft.Location = new Point(0, 1);
-			if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Big)
+			if (BaseView.F_Context.SizeMode == BaseView.ESizeMode.Size1600)
 			{
 				this.panleJX.Location = new Point(383, 1);
 			}

@@ -11,7 +11,6 @@ using QuestionMain.Properties;
 using BaseView;
 using System.IO;
 using System.Drawing.Imaging;
-using BaseView.Account;
 using LogLib;
 namespace QuestionMain.QuesView
 {

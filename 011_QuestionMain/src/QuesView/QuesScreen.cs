@@ -36,7 +36,7 @@ namespace QuestionMain.QuesView
         {
             InitializeComponent();
             startTime = DateTime.Now;
-            if (F_Context.SizeMode == ESizeMode.Size1600_900)
+            if (F_Context.SizeMode == ESizeMode.Size1600)
             {
                 this.Width = 1600;
                 this.Height = 900;
