@@ -1,0 +1,21 @@
+-- 测试学科盘（语文人教版，库键 ywrj）的数据，建在 Core/sys/subject.sql 的表上
+insert into [catalog](id,catalogname,iscolumn,restype,refid,orderno,descript) values
+  ('yw01rj', '人教版必修一', '', '', 'yw01', 1, ''),
+  ('yw01rj01', '第一单元', '', '', 'yw01rj', 1, ''),
+  ('yw01rj0101', '沁园春·长沙', '1', '', 'yw01rj01', 1, ''),
+  ('yw01rj010101', '课文', '', '4', 'yw01rj0101', 1, 'bok:r001'),
+  ('yw01rj0102', '单元练习', '4', '', 'yw01rj01', 2, '');
+insert into cata_res(cataid,resid,orderno) values ('yw01rj010101', 'r001', 1);
+insert into res_file(resid,filename) values ('r001', 'kewen.txt'), ('r001', 'r001.bok.txt');
+insert into resName(resid,resName) values ('r001', '沁园春·长沙');
+insert into Exam(ID,Name,CreateTime,ColumnID,OrderNo,Creator,ExamType,ExamExplain) values
+  ('e01', '', '2024-03-01 08:00:00', 'yw01rj0102', 1, '', '1', ''),
+  ('e02', '', '2024-03-02 08:00:00', 'yw01rj0102', 2, '', '1', ''),
+  ('e03', '', '2024-03-03 08:00:00', 'yw01rj0102', 3, '', '1', ''),
+  ('e04', '', '2024-03-04 08:00:00', 'yw01rj0102', 4, '', '1', ''),
+  ('e05', '', '2024-03-05 08:00:00', 'yw01rj0102', 5, '', '1', '');
+insert into DoExamTime(id,ExamID,BeginTime,EndTime,Point) values
+  ('t1', 'e02', '2024-03-06 09:00:00', '2024-03-06 09:20:00', 60),
+  ('t2', 'e03', '2024-03-06 10:00:00', '2024-03-06 10:20:00', 70),
+  ('t3', 'e03', '2024-03-07 10:00:00', '2024-03-07 10:20:00', 90),
+  ('t4', 'e05', '2024-03-07 11:00:00', '2024-03-07 11:20:00', 80);
