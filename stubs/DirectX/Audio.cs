@@ -1,6 +1,7 @@
 // Stand-in for Managed DirectX AudioVideoPlayback (Audio) and DirectXException: there is no sound
 // device here. Audio reads the length from the WAV header (other files: their size at 128 kbit/s)
 // and advances its position with the clock while playing; Ending is raised at the end.
+// MultiPlayer.SimpleAudioPlayer plays through it too.
 using System;
 using System.IO;
 using System.Text;
