@@ -1,6 +1,7 @@
 // Stand-in for Managed DirectX AudioVideoPlayback (Audio) and DirectXException: there is no sound
 // device here. Audio reads the length from the WAV header (other files: their size at 128 kbit/s)
-// and advances its position with the clock while playing; Ending is raised at the end.
+// and advances its position with the clock while playing; Ending is raised at the end. Like DirectX
+// it keeps the file open (others may only read it) until Dispose.
 // MultiPlayer.SimpleAudioPlayer plays through it too.
 using System;
 using System.IO;
@@ -27,13 +28,15 @@ namespace Microsoft.DirectX.AudioVideoPlayback
         private bool playing;
         private Timer endTimer;
         private readonly SynchronizationContext context = SynchronizationContext.Current;
+        private readonly FileStream file;
 
         public event EventHandler Stopping;
         public event EventHandler Ending;
 
         public Audio(string fileName)
         {
-            using (BinaryReader reader = new BinaryReader(File.OpenRead(fileName)))
+            file = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
+            using (BinaryReader reader = new BinaryReader(file, Encoding.ASCII, true))
             {
                 duration = reader.BaseStream.Length / 16000.0;
                 if (reader.BaseStream.Length < 12 || Encoding.ASCII.GetString(reader.ReadBytes(4)) != "RIFF")
@@ -122,6 +125,7 @@ namespace Microsoft.DirectX.AudioVideoPlayback
         {
             playing = false;
             CancelEnd();
+            file.Dispose();
         }
 
         private void ScheduleEnd()

@@ -47,8 +47,9 @@ namespace Recorder
         }
         double mCurrenTime = 0;
         /// <summary>
-        /// Picks the sentence whose start lies strictly below the time and whose next start lies
-        /// strictly above it. With marks {0, 2.5, 5}, a time of 3 highlights sentence 1.
+        /// Picks the last sentence whose start is not after the time. With marks {0, 2.5, 5}, a
+        /// time of 3 highlights sentence 1 and a time of 2.5 too; before the first mark sentence 0
+        /// stays highlighted.
         /// </summary>
         public double CurrenTime
         {
@@ -59,20 +60,16 @@ namespace Recorder
                 {
                     return;
                 }
-                for (int i = 0; i < dMarkArray.Length; i++)
+                mSentNo = 0;
+                for (int i = dMarkArray.Length - 1; i > 0; i--)
                 {
-                    // When no earlier interval matched, the last sentence is highlighted.
-                    if (i + 1 >= dMarkArray.Length)
+                    if (mCurrenTime >= dMarkArray[i])
                     {
-                        ShowSent(dMarkArray.Length - 1);
-                        return;
-                    }
-                    if (mCurrenTime > dMarkArray[i] && mCurrenTime < dMarkArray[i + 1])
-                    {
-                        ShowSent(i);
-                        return;
+                        mSentNo = i;
+                        break;
                     }
                 }
+                ShowSent(mSentNo);
             }
         }
 

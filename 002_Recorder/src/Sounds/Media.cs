@@ -345,11 +345,12 @@ namespace Sounds
             double hour = 0;    //小时
             int minute = 0;     //分钟
             double s = 0;      //秒
-            // Example: 3725.4 s gives hour 1, minute 2 and seconds 5.4, shown as "1:02:05". 75 s
-            // gives "01:15" because the hour part is dropped when it is zero.
-            hour = Math.Floor(d / 3600);
-            minute = (int)((d / 3600 - hour) * 60);
-            s = d % 60;
+            // Works from the whole seconds. Example: 3725.4 s gives hour 1, minute 2 and seconds
+            // 5, shown as "1:02:05"; 59.6 s gives "01:00". 75 s gives "01:15" because the hour
+            // part is dropped when it is zero.
+            hour = Math.Floor(Math.Round(d) / 3600);
+            minute = (int)(Math.Round(d) % 3600 / 60);
+            s = Math.Round(d) % 60;
             if (hour > 0)
             {
                 return hour.ToString() + ":" + minute.ToString("00") + ":" + Math.Round(s,0).ToString("00");
@@ -425,8 +426,9 @@ namespace Sounds
             if (this._myAudio != null)
             {
                 this._myAudio.Stop();
-                // Dropping the instance means the next Play reloads the file from FileName and
-                // starts at the beginning.
+                // Disposing releases the file; dropping the instance means the next Play reloads
+                // the file from FileName and starts at the beginning.
+                this._myAudio.Dispose();
                 this._myAudio = null;
                 this.mStatu = "waiting";
                 this._isPlay = false;
