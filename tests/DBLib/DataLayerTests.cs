@@ -20,7 +20,7 @@ namespace Tests.DBLib
             Assert.Equal("沁园春·长沙", CatalogUtil.GetCatalogNameByID("yw01rj0101"));
             Assert.Equal("人教版", DBUtil.GetVersionNameByKey(DBConfig.GetKey("yw01rj0101")));
             Assert.Equal("yw01rj0101", CatalogUtil.GetLessonIDByCataID("YW01RJ010101"));
-            Assert.Equal(new[] { "yw01rj0101", "yw01rj0102" }, Ids(CatalogUtil.GetSubCataObjByID("yw01rj01")));
+            Assert.Equal(new[] { "yw01rj0101", "yw01rj0102", "yw01rj0103" }, Ids(CatalogUtil.GetSubCataObjByID("yw01rj01")));
             Assert.Equal("", CatalogUtil.GetCatalogNameByID("yw020101"));
         }
 

@@ -35,6 +35,9 @@ namespace Tests.DBLib
             Directory.CreateDirectory(Path.Combine(pkg, "ld"));
             File.Copy(Path.Combine(src, "pkg", "Config.ini"), Path.Combine(pkg, "Config.ini"));
             MakeDatabase(Path.Combine(pkg, "sd", "ywrj@1.mdb"), Path.Combine(src, "subject.sql"), Path.Combine(src, "pkg", "ywrj.sql"));
+            // The read-along audio (silence) is made here rather than kept as a binary file.
+            WriteSilence(Path.Combine(src, "pkg", "ld", "yw01rj0101", "r002", "r002.wav"), 9);
+            WriteSilence(Path.Combine(src, "pkg", "ld", "yw01rj0103", "r101", "r101.wav"), 10);
             foreach (string lesson in Directory.GetDirectories(Path.Combine(src, "pkg", "ld")))
             {
                 new FastZip().CreateZip(Path.Combine(pkg, "ld", Path.GetFileName(lesson) + ".data"), lesson, true, null);
@@ -59,6 +62,33 @@ namespace Tests.DBLib
                 foreach (string sql in sqlFiles)
                 {
                     new SqliteCommand(File.ReadAllText(sql), conn).ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>
+        /// A PCM WAV file of silence, 8000 Hz 8-bit mono.
+        /// </summary>
+        public static void WriteSilence(string file, int seconds)
+        {
+            int size = 8000 * seconds;
+            using (BinaryWriter w = new BinaryWriter(File.Create(file)))
+            {
+                w.Write(new[] { 'R', 'I', 'F', 'F' });
+                w.Write(size + 36);
+                w.Write(new[] { 'W', 'A', 'V', 'E', 'f', 'm', 't', ' ' });
+                w.Write(16);
+                w.Write((short)1);
+                w.Write((short)1);
+                w.Write(8000);
+                w.Write(8000);
+                w.Write((short)1);
+                w.Write((short)8);
+                w.Write(new[] { 'd', 'a', 't', 'a' });
+                w.Write(size);
+                for (int i = 0; i < size; i++)
+                {
+                    w.Write((byte)0x80);
                 }
             }
         }

@@ -93,10 +93,11 @@ namespace Recorder
         private void LoadBaseDgv(string catalogID, string filter)
         {
             dv = FormFollowReadDB.getLessonContentByFilter(catalogID, filter);
-            // On no match this returns before LoadData, so the pager is not reset while dv is now
-            // empty.
+            // On no match the grid and the pager are emptied before the message.
             if (dv.Count == 0)
             {
+                dgvReReadList.Rows.Clear();
+                pageInfo1.LoadData(1, pagenum, 0);
                 MessageBoxForm.Show("未找到相关关键字书目！", SbjUtil.Message_Caption);
                 return;
             }

@@ -26,8 +26,6 @@ namespace Recorder
             // media1 and stop1 have a transparent BackColor, which WinForms paints from the
             // parent, so they are parented to pictureBox1 for its background image to show
             // through. BringToFront keeps them above the docked picture box.
-            this.lblTitle.Parent = this.pictureBox1;
-            this.lblTitle.BringToFront();
             this.media1.Parent = this.pictureBox1;
             this.media1.BringToFront();
             this.stop1.Parent = this.pictureBox1;

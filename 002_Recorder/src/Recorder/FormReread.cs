@@ -118,10 +118,11 @@ namespace Recorder
         private void LoadBaseDgv(string catalogID, string filter)
         {
             dv = FormFollowReadDB.getLessonContentByFilter(catalogID, filter);
-            // With no matches the pager is not reloaded. Since dv is now empty, LoadDgv returns at
-            // once and leaves the grid rows untouched.
+            // With no matches the grid and the pager are emptied; LoadDgv then returns at once.
             if (dv.Count == 0)
             {
+                dgvReReadList.Rows.Clear();
+                this.pageInfo1.LoadData(1, pagenum, 0);
                 MessageBoxForm.Show("未找到相关关键字书目！", DBLib.SbjUtil.Message_Caption);
                 return;
             }
