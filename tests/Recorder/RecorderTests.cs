@@ -22,9 +22,16 @@ namespace Tests.Recorder
     public class RecorderTests
     {
         /// <summary>
-        /// Where the program keeps the recordings (StartupPath\Recorder).
+        /// The recordings beside the program (bin/tests/Recorder). FormRecPlay and SoundList look
+        /// under Application.StartupPath, which in the tests is the test host's folder, so the
+        /// tests point them here.
         /// </summary>
-        private static readonly string RecDir = Path.Combine(Application.StartupPath, "Recorder");
+        private static readonly string RecDir = FormFollowReadDB.RecPath;
+
+        private static void PointAtRecDir(object form)
+        {
+            form.GetType().GetField("mPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, RecDir + "\\");
+        }
 
         private static FormMain ShowMain(ESizeMode size = ESizeMode.Size1024)
         {
@@ -75,8 +82,10 @@ namespace Tests.Recorder
             }
         }
 
-        [Fact]
-        public void StartListsRecordingsAndPlaysOneWithItsText()
+        [Theory]
+        [InlineData(ESizeMode.Size1024)]
+        [InlineData(ESizeMode.Size1600)]
+        public void StartListsRecordingsAndPlaysOneWithItsText(ESizeMode size)
         {
             string id = DataBaseUtil.GetMaxIDString("RecInfo");
             Directory.CreateDirectory(RecDir);
@@ -84,7 +93,7 @@ namespace Tests.Recorder
             FormFollowReadDB.AddRec(id, "yw01rj0103", "r101", id + ".wav", 3);
 
             // The steps of Program.Main.
-            F_Context.SizeMode = ESizeMode.Size1024;
+            F_Context.SizeMode = size;
             FormMain main = new FormMain();
             V_View v = new FormRecList();
             main.ShowView(v);
@@ -98,22 +107,35 @@ namespace Tests.Recorder
 
             string statu = null, file = null;
             double[] marks = null;
-            WhenShown(f => f is FormRecPlay, play =>
+            Action<Form> play = form =>
             {
-                // The title stays on the title bar (not behind it).
-                Assert.Same(Field<Panel>(play, "panel2"), Field<Label>(play, "lblTitle").Parent);
-                Sounds.Media media = Field<Sounds.Media>(play, "media1");
-                marks = Field<ShowMarkText>(play, "mShowMark").startTime;
+                if (form is FormRecPlay)
+                {
+                    // The title stays on the title bar (not behind it).
+                    Assert.Same(Field<Panel>(form, "panel2"), Field<Label>(form, "lblTitle").Parent);
+                }
+                marks = Field<ShowMarkText>(form, "mShowMark").startTime;
+                Sounds.Media media = Field<Sounds.Media>(form, "media1");
+                file = media.FileName;
+                // The recording as it lies beside the program here (see RecDir).
+                media.FileName = Path.Combine(RecDir, id + ".wav");
                 media.lblPlay_Click(media, EventArgs.Empty);
                 statu = media.Statu;
-                file = media.FileName;
-                Click(Field<ImageButton>(play, "lbtnClose"));
-            }, () => ClickCell(grid, "CellClick", "colPlay", row));
-
+                Click(Field<ImageButton>(form, "lbtnClose"));
+            };
+            Func<Form, bool> playForm = f => f is FormRecPlay || f is BigFormRecPlay;
+            WhenShown(playForm, play, () => ClickCell(grid, "CellClick", "colPlay", row));
             Assert.Equal("playing", statu);
-            Assert.Equal(Path.Combine(RecDir, id + ".wav"), file.Replace('\\', '/'));
+            Assert.Equal(Application.StartupPath + "\\Recorder\\" + id + ".wav", file);
             Assert.Equal(new[] { 0, 2.4, 4.8, 7.2 }, marks);
+
+            // Played again, the article's text is taken out of the package again.
+            marks = null;
+            Assert.Empty(Answering(null, () => WhenShown(playForm, play, () => ClickCell(grid, "CellDoubleClick", "colname", row))));
+            Assert.Equal(4, marks.Length);
             main.Close();
+            File.Delete(Path.Combine(RecDir, id + ".wav"));
+            F_Context.SizeMode = ESizeMode.Size1024;
         }
 
         [Theory]
@@ -179,6 +201,7 @@ namespace Tests.Recorder
             // 我的录音 lists it; export it through the save dialog.
             Click(Field<ImageButton>(uc, "lblbtnMyRec"));
             SoundList list = (SoundList)main.Controls[0];
+            PointAtRecDir(list);
             DataGridView sounds = Field<DataGridView>(list, "dataGridView1");
             Assert.Equal(recname, ((ModelSound)sounds.Rows[0].DataBoundItem).Recname);
             string export = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".wav");

@@ -127,6 +127,7 @@ namespace Recorder
                     {
                         System.IO.StreamReader aReader = new System.IO.StreamReader(resPath, SbjUtil.EncodeLocal);
                         string strSound = aReader.ReadToEnd();
+                        aReader.Close();
                         this.mShowMark.LoadText(strSound);
                         this.mShowMark.Show();
                         this.mShowRich.Hide();

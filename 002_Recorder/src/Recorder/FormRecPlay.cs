@@ -112,7 +112,7 @@ namespace Recorder
                 {
                     return;
                 }
-                string strExpression = new StreamReader(strFileName, SbjUtil.EncodeLocal).ReadToEnd();
+                string strExpression = File.ReadAllText(strFileName, SbjUtil.EncodeLocal);
                 this.mShowMark.LoadText(strExpression);
                 mShowMark.Show();
                 mShowRich.Hide();

@@ -16,10 +16,6 @@ namespace Recorder
     /// </summary>
     public class UCFollowRead : UserControl
     {
-        /// <summary>
-        /// 录音文件夹，录音记录的 recname 是其下的文件名
-        /// </summary>
-        private string mPath = Application.StartupPath + "\\Recorder\\";
         private string mCatalogID = "";
         private string mContentID = "";
         /// <summary>
@@ -76,7 +72,8 @@ namespace Recorder
         private void NewTake()
         {
             mRecID = DataBaseUtil.GetMaxIDString("RecInfo");
-            this.recorder1.FileName = mPath + mRecID + ".wav";
+            // 录音控件取最后一个反斜杠之前为文件夹
+            this.recorder1.FileName = FormFollowReadDB.RecPath + "\\" + mRecID + ".wav";
         }
 
         #region 原音
@@ -186,7 +183,7 @@ namespace Recorder
         {
             this.media1.Stop();
             this.mediaRec.Stop();
-            this.mediaRec.FileName = mPath + recname;
+            this.mediaRec.FileName = Path.Combine(FormFollowReadDB.RecPath, recname);
             this.mediaRec.Play();
         }
 

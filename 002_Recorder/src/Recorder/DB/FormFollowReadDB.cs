@@ -17,6 +17,14 @@ namespace Recorder.DB
         #region 录音记录
 
         /// <summary>
+        /// 录音文件夹：程序目录下的 Recorder，录音记录的 recname 是其下的文件名
+        /// </summary>
+        public static string RecPath
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Recorder"); }
+        }
+
+        /// <summary>
         /// 全部录音，新录的在前
         /// </summary>
         public static DataView GetRecList()
@@ -71,7 +79,7 @@ namespace Recorder.DB
                 return;
             }
             DataBaseUtil.ExeSQL(DBConfig.SysKey, "delete from RecInfo where id=?", new OleDbParameter[] { new OleDbParameter("@id", id) });
-            string file = Application.StartupPath + "\\Recorder\\" + dr["recname"].ToString();
+            string file = Path.Combine(RecPath, dr["recname"].ToString());
             if (dr["recname"].ToString() != "" && File.Exists(file))
             {
                 File.Delete(file);
