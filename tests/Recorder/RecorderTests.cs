@@ -193,7 +193,7 @@ namespace Tests.Recorder
             Pump(1100);
             Click(Field<Label>(Field<Sounds.Stop>(uc, "stopRec"), "lblStop"));
             DataView takes = FormFollowReadDB.GetSoundList("yw01rj0103", "r101");
-            Assert.Equal(1, takes.Count);
+            Assert.Single(takes);
             Assert.Equal(1, takes[0]["length"]);
             string recname = takes[0]["recname"].ToString();
             Assert.True(File.Exists(Path.Combine(RecDir, recname)));
@@ -228,7 +228,7 @@ namespace Tests.Recorder
             sounds = Field<DataGridView>(list, "dataGridView1");
             Answering("是", () => ClickCell(sounds, "CellContentClick", "c_delete", 0));
             Assert.Equal(0, sounds.Rows.Count);
-            Assert.Equal(0, FormFollowReadDB.GetSoundList("yw01rj0103", "r101").Count);
+            Assert.Empty(FormFollowReadDB.GetSoundList("yw01rj0103", "r101"));
             Assert.False(File.Exists(Path.Combine(RecDir, recname)));
             main.Close();
         }
