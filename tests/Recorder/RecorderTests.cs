@@ -151,8 +151,6 @@ namespace Tests.Recorder
             DataGridView grid = Field<DataGridView>(screen, "dgvReReadList");
 
             Assert.Equal(new[] { "诗歌", "散文" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
-            // Loading focuses the tree, and a tree selects its first node when it takes the focus,
-            // so the lesson's articles show without a click.
             Assert.Equal(new[] { "静夜思", "春晓", "荷塘月色" }, Column(grid, "colname"));
             tree.SelectedNode = tree.Nodes[0].Nodes[1];
             Assert.Equal(new[] { "荷塘月色" }, Column(grid, "colname"));
@@ -173,6 +171,19 @@ namespace Tests.Recorder
             Assert.Equal(3, grid.Rows.Count);
             main.Close();
             F_Context.SizeMode = ESizeMode.Size1024;
+        }
+
+        [Fact]
+        public void ReadAlongListShowsBeforeTheTreeCanTakeFocus()
+        {
+            FormMain main = new FormMain();
+            F_Context.FormRoot = main;
+            V_Screen screen = (V_Screen)new FormRereadFactory().CreateView("yw01rj0103");
+            main.ShowScreen(screen);
+            screen.GetType().GetMethod("LoadAll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, null);
+
+            Assert.Equal(new[] { "静夜思", "春晓", "荷塘月色" }, Column(Field<DataGridView>(screen, "dgvReReadList"), "colname"));
+            main.Dispose();
         }
 
         [Fact]

@@ -123,7 +123,7 @@ namespace Recorder
             Init();
             tvCatalog.Focus();
             // Init must rebuild the tree first; Nodes[0] throws if the tree is empty.
-            tvCatalog.Nodes[0].Checked = true;
+            tvCatalog.SelectedNode = tvCatalog.Nodes[0];
         }
         private void Seach_Result()
         {

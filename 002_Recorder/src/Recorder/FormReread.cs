@@ -153,9 +153,9 @@ namespace Recorder
         {
             Init();            
             this.tvCatalog.Focus();
-            // Needs at least one root node after Init. Checked only sets the check state, so
-            // AfterSelect is not raised here.
-            this.tvCatalog.Nodes[0].Checked = true;
+            // Needs at least one root node after Init. Selecting it raises AfterSelect, which
+            // loads its list even when the tree cannot take the focus yet.
+            this.tvCatalog.SelectedNode = this.tvCatalog.Nodes[0];
         }
         /// <summary>
         /// 搜索结果
