@@ -44,6 +44,11 @@ namespace NetServers
         /// </summary>
         private Dictionary<int, Dictionary<string, int>> integrals = new Dictionary<int, Dictionary<string, int>>();
 
+        /// <summary>
+        /// 收到的纠错
+        /// </summary>
+        public List<ErrorRecovery> Reports = new List<ErrorRecovery>();
+
         #endregion
 
         #region 公共方法
@@ -152,6 +157,9 @@ namespace NetServers
                             OrderCity = new List<UserOrderIntegral>()
                         };
                     }
+                case CProtocolType.C2C_ErrorRecovery:
+                    Reports.Add(JsonConvert.DeserializeObject<ErrorRecovery>(json));
+                    return new ErrorRecoveryState { Protocol = CProtocolType.C2CL_ErrorRecoveryState, State = true };
                 default:
                     return new CommonProtocol { Protocol = CProtocolType.Exception };
             }

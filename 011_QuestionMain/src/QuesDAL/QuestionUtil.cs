@@ -192,7 +192,7 @@ namespace QuestionMain.QuesDAL
                 filename = questid;
             }
             //生成文件
-            string filepath = Package.PackageDal.GetTempDirectory() + "\\" + questid + "\\" + filename + ".htm";
+            string filepath = PackageDal.GetTempDirectory() + "\\" + questid + "\\" + filename + ".htm";
             //新建文件 
             System.IO.StreamWriter sw = new System.IO.StreamWriter(filepath, false, System.Text.Encoding.UTF8);
             //写入

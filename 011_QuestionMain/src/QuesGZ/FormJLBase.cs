@@ -156,7 +156,10 @@ namespace QuestionMain.QuesGZ
             }
             else
             {
-                nowqstids = QuesDal.getExamQuestIDs(examid, nowsubcolumnid).ToArray();
+                // getExamQuestIDs returns null when the sub-topic has no exam or the exam no
+                // question; that is the empty case checked below.
+                List<string> qids = QuesDal.getExamQuestIDs(examid, nowsubcolumnid);
+                nowqstids = qids == null ? new string[0] : qids.ToArray();
                 htexamid_qids.Add(examid, nowqstids);
             }
             if (nowqstids.Length == 0)

@@ -101,7 +101,7 @@ namespace QuestionMain.QuesView
         }
         private void LoadPaper()
         {
-            // At 1600x900 the 1600 paper view is chosen; every other size mode gets QuesPaperInfo.
+            // Both size modes open QuesPaperInfo1600; the 1024 twin QuesPaperInfo is the same screen.
             if (F_Context.SizeMode == ESizeMode.Size1600)
             {
                 QuesPaperInfo1600 qp = new QuesPaperInfo1600();
@@ -112,7 +112,7 @@ namespace QuestionMain.QuesView
             }
             else
             {
-                QuesPaperInfo qp = new QuesPaperInfo();
+                QuesPaperInfo1600 qp = new QuesPaperInfo1600();
                 qp.ColumnID = _columnID;
                 qp.setExamID(_examID);
                 qp.OnRefresh += fd_OnRefresh;

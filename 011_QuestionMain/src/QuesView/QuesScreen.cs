@@ -77,7 +77,7 @@ namespace QuestionMain.QuesView
 
             TreeNode parentNode = null;
             string tpid = "";
-            DataRowView[] drvs = QuesDal.GetInfoTreeBySubject(_subject, _columid,true);
+            DataView drvs = QuesDal.GetInfoTreeBySubject(_subject, _columid,true);
             foreach (DataRowView dr in drvs)
             {
                 TreeNode tNode = new TreeNode();

@@ -146,7 +146,7 @@ namespace QuestionMain.QuesView
                 _exam.Remark = "";
             }
 
-            int subtype = _exam.Subtype;//题目具体题型
+            string subtype = _exam.Subtype;//题目具体题型
 
             bool isShowParse = _exam.ShowType.Equals("3");//是否展示解析
 

@@ -1,4 +1,4 @@
-using QuestionMain.QuesDAL.QuestEnum;using System;
+using static QuestionMain.QuesDAL.QuestEnum;using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
