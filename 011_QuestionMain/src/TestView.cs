@@ -15,7 +15,7 @@ namespace QuestionMain
     {
         #region 字段
 
-        private Panel pnTop;
+        private Panel pnButtons;
         private FlowLayoutPanel flpButtons;
         private Label lblInfo;
         private TreeView tvCatalog;
@@ -53,7 +53,7 @@ namespace QuestionMain
         private void AddButton(string text, string tag)
         {
             Button btn = new Button();
-            btn.AutoSize = true;
+            btn.Size = new Size(100, 30);
             btn.Text = text;
             btn.Tag = tag;
             btn.Click += new EventHandler(btn_Click);
@@ -149,9 +149,10 @@ namespace QuestionMain
             }
             else if (view != null)
             {
-                // Column views stay below this view's button bar, which closes them.
+                // Column views open at the top left and leave this view's button column free;
+                // its 关闭 closes them.
                 nowview = view;
-                F_Context.FormRoot.ShowView(view);
+                F_Context.FormRoot.ShowView(view, ContentAlignment.TopLeft);
             }
         }
 
@@ -173,30 +174,30 @@ namespace QuestionMain
 
         private void InitializeComponent()
         {
-            this.pnTop = new System.Windows.Forms.Panel();
+            this.pnButtons = new System.Windows.Forms.Panel();
             this.flpButtons = new System.Windows.Forms.FlowLayoutPanel();
             this.lblInfo = new System.Windows.Forms.Label();
             this.tvCatalog = new System.Windows.Forms.TreeView();
-            this.pnTop.SuspendLayout();
+            this.pnButtons.SuspendLayout();
             this.SuspendLayout();
             // 
-            // pnTop
+            // pnButtons
             // 
-            this.pnTop.Controls.Add(this.lblInfo);
-            this.pnTop.Controls.Add(this.flpButtons);
-            this.pnTop.Dock = System.Windows.Forms.DockStyle.Top;
-            this.pnTop.Name = "pnTop";
-            this.pnTop.Size = new System.Drawing.Size(1024, 60);
+            this.pnButtons.Controls.Add(this.flpButtons);
+            this.pnButtons.Dock = System.Windows.Forms.DockStyle.Right;
+            this.pnButtons.Name = "pnButtons";
+            this.pnButtons.Size = new System.Drawing.Size(110, 768);
             // 
             // flpButtons
             // 
-            this.flpButtons.Dock = System.Windows.Forms.DockStyle.Top;
+            this.flpButtons.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.flpButtons.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flpButtons.Name = "flpButtons";
-            this.flpButtons.Size = new System.Drawing.Size(1024, 34);
+            this.flpButtons.Size = new System.Drawing.Size(110, 768);
             // 
             // lblInfo
             // 
-            this.lblInfo.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.lblInfo.Dock = System.Windows.Forms.DockStyle.Top;
             this.lblInfo.Name = "lblInfo";
             this.lblInfo.Size = new System.Drawing.Size(1024, 24);
             this.lblInfo.Text = "选择一个课程或栏目，再点打开方式";
@@ -211,10 +212,11 @@ namespace QuestionMain
             // TestView
             // 
             this.Controls.Add(this.tvCatalog);
-            this.Controls.Add(this.pnTop);
+            this.Controls.Add(this.lblInfo);
+            this.Controls.Add(this.pnButtons);
             this.Name = "TestView";
             this.Size = new System.Drawing.Size(1024, 768);
-            this.pnTop.ResumeLayout(false);
+            this.pnButtons.ResumeLayout(false);
             this.ResumeLayout(false);
         }
     }

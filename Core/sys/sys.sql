@@ -66,3 +66,6 @@ create table ExamSub (
   id varchar(50) collate nocase, ExamID varchar(50) collate nocase, QuestID varchar(50) collate nocase,
   SubPid varchar(50) collate nocase, QuestType varchar(50) collate nocase, OrderNo int, Point int
 );
+-- 题型的答题方式（011 QuesAnswer、FormJLBase）：1 单选，2 多选，3 判断（对/错），4 填空，5 问答，6 写作
+insert into QuestTypeShow(SubTypeName,ShowType) values ('单选题', 1), ('多选题', 2), ('判断题', 3), ('填空题', 4),
+  ('问答题', 5), ('写作', 6), ('书面表达', 6);

@@ -45,15 +45,16 @@ namespace QuestionMain.QuesGZ
         }
         /// <summary>
         /// Each question begins with a "\shiti" marker. Text before the first marker becomes the
-        /// paper's Content, with SubOwner "1". Each block is then parsed in turn and replaces
-        /// pQestionModel, so the last block's model is what gets returned. With no marker at all,
-        /// the result is a model holding only the Id.
+        /// paper's Content, with SubOwner "1". Each block is parsed in turn into one question of
+        /// the paper's SubItems, marked with ShowType "1" like the sub-questions. With no marker at
+        /// all, the result is a paper holding only the Id and no questions.
         /// </summary>
         private QuestionMain.QuesModel.QuestionModel splitQuestion(string content,string examId,string filepath)
         {
 
             QuestionModel pQestionModel = new QuestionModel() ;
             pQestionModel.Id = examId;
+            pQestionModel.SubItems = new ArrayList();
 
             string _shiti="\\shiti";
             int index = content.IndexOf(_shiti);
@@ -78,7 +79,9 @@ namespace QuestionMain.QuesGZ
                 {
                     str = content.Substring(index);
                 }
-                pQestionModel = getQuestion(str, true,  examId,filepath);
+                QuestionModel question = getQuestion(str, true,  examId,filepath);
+                question.ShowType = "1";
+                pQestionModel.SubItems.Add(question);
                 index = pos;
             }
 
@@ -297,7 +300,7 @@ namespace QuestionMain.QuesGZ
 
             // True/false answers written as T or F, in either case, are shown as 对 or 错. Any other
             // text is kept as written.
-            if (question.Subtype.Equals("判断题"))
+            if ("判断题".Equals(question.Subtype))
             {
                 if (question.Result.ToUpper() == "T")
                     question.Result = "对";

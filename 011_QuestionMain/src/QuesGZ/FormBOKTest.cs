@@ -398,20 +398,23 @@ namespace QuestionMain.QuesGZ
                     answerList.Add(ct.Exam);
                 }
             }
-            if (!b)
+            // answerList stays null when the panel holds no paper.
+            if (!b && answerList != null)
             {
                 foreach (QuestionMain.QuesModel.QuestionModel q in answerList)
                 {
-                    QuestionMain.QuesView.QuesContent ct1 = new QuestionMain.QuesView.QuesContent();
-                    ct1.Width = panelContent.Width;
-                    ct1.Exam=q;
-                    ct1.Dock = DockStyle.Top;
-                    panelContent.Controls.Add(ct1);
+                    // Docked to the top, the control added last is highest: the answer goes in
+                    // first so that the stem stands above it.
                     QuestionMain.QuesView.ShowQuesAnswer ct = new QuestionMain.QuesView.ShowQuesAnswer();
                     ct.Width = panelContent.Width;
                     ct.Exam = q;
                     ct.Dock = DockStyle.Top;
                     panelContent.Controls.Add(ct);
+                    QuestionMain.QuesView.QuesContent ct1 = new QuestionMain.QuesView.QuesContent();
+                    ct1.Width = panelContent.Width;
+                    ct1.Exam=q;
+                    ct1.Dock = DockStyle.Top;
+                    panelContent.Controls.Add(ct1);
                 }
             }
         }

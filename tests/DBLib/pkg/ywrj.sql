@@ -27,3 +27,40 @@ insert into DoExamTime(id,ExamID,BeginTime,EndTime,Point) values
   ('t2', 'e03', '2024-03-06 10:00:00', '2024-03-06 10:20:00', 70),
   ('t3', 'e03', '2024-03-07 10:00:00', '2024-03-07 10:20:00', 90),
   ('t4', 'e05', '2024-03-07 11:00:00', '2024-03-07 11:20:00', 80);
+-- 011 题库（issue 11）：第二单元的讲练栏目（三个专题，第三个没有试卷）、章节测试栏目（r201.bok.txt）、单元试卷栏目；
+-- 试题 qyw2001 单选、qyw2002 多选、qyw2003 判断、qyw2004 问答，内容在课程包 yw01rj0201 的 <试题ID>/ 下
+insert into [catalog](id,catalogname,iscolumn,restype,refid,orderno,descript) values
+  ('yw01rj02', '第二单元', '', '', 'yw01rj', 2, ''),
+  ('yw01rj0201', '讲练与测试', '1', '', 'yw01rj02', 1, ''),
+  ('yw01rj020101', '专题讲练', '', '', 'yw01rj0201', 1, ''),
+  ('yw01rj02010101', '字音字形', '', '', 'yw01rj020101', 1, '注意形近字和多音字的辨析。'),
+  ('yw01rj02010102', '诗句理解', '', '', 'yw01rj020101', 2, ''),
+  ('yw01rj02010103', '修辞手法', '', '', 'yw01rj020101', 3, ''),
+  ('yw01rj020102', '章节测试', '', '', 'yw01rj0201', 2, ''),
+  ('yw01rj020103', '单元试卷', '', '', 'yw01rj0201', 3, '');
+insert into cata_res(cataid,resid,orderno) values ('yw01rj02010101', 'e20', 1), ('yw01rj02010102', 'e21', 1),
+  ('yw01rj020102', 'r201', 1), ('yw01rj020103', 'e22', 1);
+insert into res_file(resid,filename) values ('r201', 'r201.bok.txt');
+insert into resName(resid,resName) values ('r201', '第二单元测试');
+insert into Question(ID,PID,Resource,Difficulty,DoTime,SubType,Sort,PlumplyJudge,BlankCount,SubOwner,Notice,OtherInfo,
+  SubjectName,RefID,ShowType,[Section],TotalCount,pase1,OrderNo,WrongTimes,TotalTimes,isChoosed,RandomNum,IsImport) values
+  ('qyw2001', '', '', '容易', 60, '单选题', '基础题', '是', 4, '0', '', '', '语文', '', '1', '', 0, '', 1, 0, 0, '0', 11, ''),
+  ('qyw2002', '', '', '容易', 60, '多选题', '基础题', '是', 4, '0', '', '', '语文', '', '1', '', 0, '', 2, 0, 0, '0', 12, ''),
+  ('qyw2003', '', '', '容易', 30, '判断题', '基础题', '是', 2, '0', '', '', '语文', '', '1', '', 0, '', 3, 0, 0, '0', 13, ''),
+  ('qyw2004', '', '', '中等', 120, '问答题', '基础题', '否', 1, '0', '', '', '语文', '', '1', '', 0, '', 4, 0, 0, '0', 14, '');
+insert into Exam(ID,Name,CreateTime,ColumnID,OrderNo,Creator,ExamType,ExamExplain) values
+  ('e20', '字音字形', '2024-04-01 08:00:00', 'yw01rj02010101', 1, '', '3', ''),
+  ('e21', '诗句理解', '2024-04-01 08:00:00', 'yw01rj02010102', 1, '', '3', ''),
+  ('e22', '第二单元试卷', '2024-04-02 08:00:00', 'yw01rj020103', 1, '', '1', '');
+insert into ExamSub(id,ExamID,QuestID,SubPid,QuestType,OrderNo,Point) values
+  ('s2001', 'e20', 'qyw2001', '', '0', 1, 10), ('s2002', 'e20', 'qyw2002', '', '0', 2, 10), ('s2003', 'e20', 'qyw2003', '', '0', 3, 10),
+  ('s2004', 'e21', 'qyw2004', '', '0', 1, 20),
+  ('s2005', 'e22', 'qyw2001', '', '0', 1, 10), ('s2006', 'e22', 'qyw2002', '', '0', 2, 10), ('s2007', 'e22', 'qyw2003', '', '0', 3, 10),
+  ('s2008', 'e22', 'qyw2004', '', '0', 4, 20);
+insert into QExt(qid,hasparse) values ('qyw2001', 1), ('qyw2002', 1), ('qyw2003', 1), ('qyw2004', 1);
+insert into InfoTree(ID,PID,TreeName,OrderNo,showtype,isshowinzx,isshowinth,status) values
+  ('yw2001', '', '语文基础', 1, '1', '1', '1', '0'),
+  ('yw200101', 'yw2001', '字音字形', 1, '1', '1', '1', '0'),
+  ('yw200102', 'yw2001', '诗句理解', 2, '1', '1', '1', '0');
+insert into InfoPoint(questid,infopoint) values ('qyw2001', 'yw200101'), ('qyw2002', 'yw200101'), ('qyw2003', 'yw200102'),
+  ('qyw2004', 'yw200102');
