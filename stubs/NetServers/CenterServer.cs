@@ -1,5 +1,5 @@
 // Stand-in for the center server (中心服务器), which is not part of this code. It answers the
-// messages that NetClient sends, keeping question answers, study positions and integral in memory.
+// messages that NetClient sends, keeping question answers, study positions, integral and error reports in memory.
 using System;
 using System.Collections.Generic;
 using System.Linq;
