@@ -1,5 +1,5 @@
 // Stand-in for the center server (中心服务器), which is not part of this code. It answers the
-// messages that NetClient sends, keeping question answers, study positions and integral in memory.
+// messages that NetClient sends, keeping question answers, study positions, integral and error reports in memory.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -43,6 +43,11 @@ namespace NetServers
         /// 每个用户各科的积分
         /// </summary>
         private Dictionary<int, Dictionary<string, int>> integrals = new Dictionary<int, Dictionary<string, int>>();
+
+        /// <summary>
+        /// 收到的纠错
+        /// </summary>
+        public List<ErrorRecovery> Reports = new List<ErrorRecovery>();
 
         #endregion
 
@@ -152,6 +157,9 @@ namespace NetServers
                             OrderCity = new List<UserOrderIntegral>()
                         };
                     }
+                case CProtocolType.C2C_ErrorRecovery:
+                    Reports.Add(JsonConvert.DeserializeObject<ErrorRecovery>(json));
+                    return new ErrorRecoveryState { Protocol = CProtocolType.C2CL_ErrorRecoveryState, State = true };
                 default:
                     return new CommonProtocol { Protocol = CProtocolType.Exception };
             }
