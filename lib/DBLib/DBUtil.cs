@@ -63,6 +63,15 @@ namespace DBLib
         }
 
         /// <summary>
+        /// 课程及其下各栏目的资源文件（列 cataid、resid、filename），按目录和资源的顺序
+        /// </summary>
+        public static DataView GetLessonResFiles(string lessonid)
+        {
+            return DataBaseUtil.GetDataView(lessonid, "select r.cataid,r.resid,f.filename from cata_res r inner join res_file f on r.resid=f.resid where r.cataid like ? order by r.cataid,r.orderno,f.filename",
+                new OleDbParameter[] { new OleDbParameter("@cataid", lessonid + "%") });
+        }
+
+        /// <summary>
         /// 资源中以 ext 结尾的文件名（如 ".bok.txt"），没有时为空串
         /// </summary>
         public static string GetResMainName(string resid, string columnid, string ext)

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using DBLib;
-using ZalteVia;
 
 
 namespace PeldaRix.Common

@@ -1,10 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PeldaRix.Controller;
-using PeldaRix.Model;
 using System.Timers;
-using ResoureLibrary;
 using NetModel;
 
 namespace PeldaRix.FunctionCtl

@@ -6,7 +6,6 @@ using ICSharpCode.SharpZipLib.Zip;
 using LogLib;
 using DBLib;
 using AutoUpdate;
-using ZalteVia;
 using System.Security.Cryptography;
 
 namespace PeldaRix.VersionService
