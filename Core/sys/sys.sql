@@ -66,3 +66,8 @@ create table ExamSub (
   id varchar(50) collate nocase, ExamID varchar(50) collate nocase, QuestID varchar(50) collate nocase,
   SubPid varchar(50) collate nocase, QuestType varchar(50) collate nocase, OrderNo int, Point int
 );
+-- 单独下载的课程和书的数据版本（003 LessonVersionDal；由课程包中的 sys.sql 写入），没有行时为所在学科版本的 version
+create table LessonVersion (
+  LessonCode varchar(50) collate nocase,
+  Version varchar(50) collate nocase
+);

@@ -54,7 +54,7 @@ namespace Tests.DBLib
             Directory.Delete(pkg, true);
         }
 
-        private static void MakeDatabase(string file, params string[] sqlFiles)
+        internal static void MakeDatabase(string file, params string[] sqlFiles)
         {
             using (SqliteConnection conn = new SqliteConnection("Data Source=" + file))
             {

@@ -1,0 +1,180 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BaseView;
+using DBLib;
+using ICSharpCode.SharpZipLib.Zip;
+using PeldaRix.MainEntity;
+using Tests.DBLib;
+using UpdateServer;
+using Xunit;
+using static Tests.Recorder.SoundTests;
+
+namespace Tests.PeldaRix
+{
+    /// <summary>
+    /// Jobs that run in a process started from bin/tests (the InBin helper), because the code reads
+    /// and writes its files under Application.StartupPath. Each starts the update server stand-in
+    /// with the packages it names, built from tests/PeldaRix/server.
+    /// </summary>
+    public static class ShellJobs
+    {
+        private static readonly string Sys = Path.Combine(TestPackage.Root, "sys");
+
+        /// <summary>
+        /// Runs a job of this class in a process started from bin/tests and fails with its output.
+        /// </summary>
+        internal static void InBin(string job)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "InBin.exe " + typeof(ShellJobs).FullName + " " + job);
+            psi.WorkingDirectory = TestPackage.Root;
+            psi.UseShellExecute = false;
+            psi.RedirectStandardOutput = true;
+            Process p = Process.Start(psi);
+            string output = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            Assert.True(p.ExitCode == 0, output);
+        }
+
+        #region --- packages and screens ---
+
+        /// <summary>
+        /// A folder for the stand-in holding editions.txt and the named packages: each package
+        /// folder zipped, after its &lt;key&gt;/&lt;lessonid&gt;/ folders were zipped into lesson packages
+        /// &lt;lessonid&gt;.data and its &lt;key&gt;.mdb.sql made into the database &lt;key&gt;.mdb.
+        /// </summary>
+        internal static string ServerRoot(params string[] packages)
+        {
+            string src = Path.Combine(TestPackage.Root, "PeldaRix", "server");
+            string root = Path.Combine(Path.GetTempPath(), "server-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            File.Copy(Path.Combine(src, "editions.txt"), Path.Combine(root, "editions.txt"));
+            foreach (string name in packages)
+            {
+                AddPackage(root, name);
+            }
+            return root;
+        }
+
+        internal static void AddPackage(string root, string name)
+        {
+            string work = Path.Combine(Path.GetTempPath(), "work-" + Guid.NewGuid().ToString("N"));
+            foreach (string file in Directory.GetFiles(Path.Combine(TestPackage.Root, "PeldaRix", "server", name), "*", SearchOption.AllDirectories))
+            {
+                string dest = work + file.Substring(Path.Combine(TestPackage.Root, "PeldaRix", "server", name).Length);
+                Directory.CreateDirectory(Path.GetDirectoryName(dest));
+                File.Copy(file, dest);
+            }
+            foreach (string key in Directory.GetDirectories(work))
+            {
+                foreach (string lesson in Directory.GetDirectories(key))
+                {
+                    new FastZip().CreateZip(lesson + ".data", lesson, true, null);
+                    Directory.Delete(lesson, true);
+                }
+            }
+            foreach (string sql in Directory.GetFiles(work, "*.mdb.sql"))
+            {
+                TestPackage.MakeDatabase(sql.Substring(0, sql.Length - 4), Path.Combine(TestPackage.Root, "DBLib", "subject.sql"), sql);
+                File.Delete(sql);
+            }
+            new FastZip().CreateZip(Path.Combine(root, name + ".zip"), work, true, null);
+            Directory.Delete(work, true);
+        }
+
+        internal static FormMain ShowMain()
+        {
+            F_Context.SizeMode = ESizeMode.Size1024;
+            FormMain main = new FormMain();
+            F_Context.FormRoot = main;
+            main.Show();
+            return main;
+        }
+
+        /// <summary>
+        /// A control of the shell's own (internal) types
+        /// </summary>
+        internal static Control New(string type)
+        {
+            return (Control)Activator.CreateInstance(typeof(F_Context).Assembly.GetType(type), true);
+        }
+
+        internal static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        /// <summary>
+        /// Pumps messages until the download tasks have ended
+        /// </summary>
+        internal static void WaitDownloads(Action whilst)
+        {
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (CataThreadsModel.ThreadDownList.Count > 0 && DateTime.Now < end)
+            {
+                whilst();
+                Pump(20);
+            }
+            Assert.Empty(CataThreadsModel.ThreadDownList);
+        }
+
+        private static string[] Ids(DataView dv)
+        {
+            return dv.Cast<DataRowView>().Select(r => r["id"].ToString()).ToArray();
+        }
+
+        #endregion
+
+        /// <summary>
+        /// A lesson tile of a lesson not installed offers its download; the download runs with
+        /// progress, installs the full package and the update after it, and the lesson's content
+        /// can then be deleted from its context menu, which offers the download again.
+        /// </summary>
+        public static void LessonDownloadsAndItsContentIsDeleted()
+        {
+            VersionServer server = new VersionServer(ServerRoot("yw01rj0501@1", "yw01rj0501@2-up"));
+            server.Start();
+            try
+            {
+                FormMain main = ShowMain();
+                Control show = New("PeldaRix.UC.UCShow");
+                show.GetType().GetProperty("Catalogid").SetValue(show, "yw01rj05");
+                main.Controls.Add(show);
+                Call(show, "LoadAll");
+                Pump(200);
+                Control tile = Field<FlowLayoutPanel>(show, "flowLayoutPanelmain").Controls[0];
+                Label lbdown = Field<Label>(tile, "lbdown");
+                Control progress = Field<Control>(tile, "updateControler1");
+                Assert.True(lbdown.Visible);
+
+                Click(lbdown);
+                bool shown = false;
+                WaitDownloads(() => shown |= progress.Visible);
+                Assert.True(shown);
+                Assert.Equal(100.0, ((DownTaskModel)progress.GetType().GetField("DM").GetValue(progress)).percentage);
+                Assert.False(progress.Visible);
+                Assert.False(lbdown.Visible);
+                Assert.True(File.Exists(Path.Combine(Sys, "ywrj", "yw01rj0501.data")));
+                Assert.Equal(new[] { "yw01rj050101", "yw01rj050102" }, Ids(CatalogUtil.GetSubCataObjByID("yw01rj0501")));
+                Assert.Equal("曲曲折折的荷塘上面，弥望的是田田的叶子。\r\n", global::Package.PkgGeter.GetFileContent("r501", "yw01rj050101", "hetang.txt"));
+                Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(Sys, "DownLoadTmp")));
+
+                ContextMenuStrip menu = Field<Label>(tile, "lbtitle").ContextMenuStrip;
+                Assert.Equal(new[] { "将删除课程已下载内容，删除成功后改课将无法使用，是否确定？" }, Answering(null, () => menu.Items[0].PerformClick()));
+                Assert.False(File.Exists(Path.Combine(Sys, "ywrj", "yw01rj0501.data")));
+                Assert.Equal(new[] { "yw01rj0501" }, Ids(DataBaseUtil.GetDataView("ywrj", "select id from [catalog] where id like 'yw01rj0501%'")));
+                Assert.True(lbdown.Visible);
+                main.Close();
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+    }
+}

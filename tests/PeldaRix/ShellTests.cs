@@ -1,0 +1,14 @@
+using Xunit;
+
+namespace Tests.PeldaRix
+{
+    [Collection("DataLayer")]
+    public class ShellTests
+    {
+        [Fact]
+        public void LessonDownloadsAndItsContentIsDeleted()
+        {
+            ShellJobs.InBin(nameof(ShellJobs.LessonDownloadsAndItsContentIsDeleted));
+        }
+    }
+}

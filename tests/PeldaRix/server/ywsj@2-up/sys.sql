@@ -1,0 +1,1 @@
+update InstalledSubject set [version]='2' where SubjectCode='yw' and BookEditCode='sj';
