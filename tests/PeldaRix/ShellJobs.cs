@@ -10,6 +10,8 @@ using BaseView;
 using DBLib;
 using ICSharpCode.SharpZipLib.Zip;
 using PeldaRix.MainEntity;
+using PeldaRix.MainView;
+using PeldaRix.UC;
 using Tests.DBLib;
 using UpdateServer;
 using Xunit;
@@ -169,6 +171,92 @@ namespace Tests.PeldaRix
                 Assert.False(File.Exists(Path.Combine(Sys, "ywrj", "yw01rj0501.data")));
                 Assert.Equal(new[] { "yw01rj0501" }, Ids(DataBaseUtil.GetDataView("ywrj", "select id from [catalog] where id like 'yw01rj0501%'")));
                 Assert.True(lbdown.Visible);
+                main.Close();
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+    
+        private class Screen : V_Screen
+        {
+            public int Inits;
+
+            public override void InitUIMain()
+            {
+                Inits++;
+            }
+        }
+
+        private static VersionListView OpenEditions(V_Screen parent)
+        {
+            VersionListView dialog = new VersionListView();
+            dialog._parent = parent;
+            dialog.NowSbjCode = "yw";
+            F_Context.FormRoot.ShowDialog(dialog);
+            Pump(100);
+            return dialog;
+        }
+
+        private static T Row<T>(VersionListView dialog, string panel, string label, string text) where T : Control
+        {
+            return Field<FlowLayoutPanel>(dialog, panel).Controls.OfType<T>().First(r => Field<Label>(r, label).Text.Contains(text));
+        }
+
+        private static string InstalledVersion(string edition)
+        {
+            DataView dv = DataBaseUtil.GetDataView("select [version] from InstalledSubject where SubjectCode='yw' and BookEditCode='" + edition + "'");
+            return dv.Count > 0 ? dv[0][0].ToString() : null;
+        }
+
+        /// <summary>
+        /// The editions dialog lists the server's editions of the subject: one is installed, a third
+        /// one is refused, the installed one is updated once the server has a newer version, and it is
+        /// uninstalled again.
+        /// </summary>
+        public static void EditionIsInstalledUpdatedAndUninstalled()
+        {
+            string root = ServerRoot("ywsj@1");
+            VersionServer server = new VersionServer(root);
+            server.Start();
+            try
+            {
+                FormMain main = ShowMain();
+                Screen parent = new Screen();
+                main.ShowScreen(parent);
+                VersionListView dialog = OpenEditions(parent);
+                Assert.Equal(new[] { "人教版", "苏教版", "北师大版" }, Field<FlowLayoutPanel>(dialog, "flpversion").Controls.Cast<Control>().Select(r => Field<Label>(r, "lblname").Text));
+                Assert.True(Field<Label>(Row<UCSbjVersionItem>(dialog, "flpversion", "lblname", "人教版"), "lbdelete").Visible);
+
+                Click(Field<Label>(Row<UCSbjVersionItem>(dialog, "flpversion", "lblname", "苏教版"), "lblredowload"));
+                WaitDownloads(() => { });
+                Assert.Equal(1, parent.Inits);
+                Assert.Equal("1", InstalledVersion("sj"));
+                Assert.True(File.Exists(Path.Combine(Sys, "ywsj", "yw01sj0101.data")));
+                Assert.Equal("苏教版必修一", CatalogUtil.GetCatalogNameByID("yw01sj"));
+                Assert.True(Field<Label>(Row<UCSbjVersionItem>(dialog, "flpversion", "lblname", "苏教版"), "lbdelete").Visible);
+                Assert.Equal(new[] { "该学科已经安装了两个版本，不能继续安装新版本！" },
+                    Answering(null, () => Click(Field<Label>(Row<UCSbjVersionItem>(dialog, "flpversion", "lblname", "北师大版"), "lblredowload"))));
+                dialog.CloseMe();
+
+                AddPackage(root, "ywsj@2-up");
+                dialog = OpenEditions(parent);
+                VersionUpdate update = Row<VersionUpdate>(dialog, "flpupdate", "lbtitle", "苏教版");
+                Assert.True(Field<Label>(Row<VersionUpdate>(dialog, "flpupdate", "lbtitle", "人教版"), "lbtitle").Text.EndsWith("已是最新"));
+                Click(Field<Label>(update, "lbupdatebtn"));
+                WaitDownloads(() => { });
+                Assert.Equal("2", InstalledVersion("sj"));
+                Assert.Equal("语文苏教版----已是最新", Field<Label>(update, "lbtitle").Text);
+                Assert.Equal("第二专题", CatalogUtil.GetCatalogNameByID("yw01sj02"));
+
+                Assert.Equal(new[] { "将删除该版本基础数据及已下载所有课程数据，确定要删除么？", "卸载版本完成！" },
+                    Answering(null, () => Click(Field<Label>(Row<UCSbjVersionItem>(dialog, "flpversion", "lblname", "苏教版"), "lbdelete"))));
+                Assert.Equal(2, parent.Inits);
+                Assert.Null(InstalledVersion("sj"));
+                Assert.False(File.Exists(Path.Combine(Sys, "ywsj.mdb")));
+                Assert.False(Directory.Exists(Path.Combine(Sys, "ywsj")));
+                Assert.Equal("", CatalogUtil.GetCatalogNameByID("yw01sj"));
                 main.Close();
             }
             finally

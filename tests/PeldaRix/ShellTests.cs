@@ -10,5 +10,11 @@ namespace Tests.PeldaRix
         {
             ShellJobs.InBin(nameof(ShellJobs.LessonDownloadsAndItsContentIsDeleted));
         }
+
+        [Fact]
+        public void EditionIsInstalledUpdatedAndUninstalled()
+        {
+            ShellJobs.InBin(nameof(ShellJobs.EditionIsInstalledUpdatedAndUninstalled));
+        }
     }
 }
