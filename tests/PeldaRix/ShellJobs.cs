@@ -2,17 +2,23 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BaseView;
 using DBLib;
+using CefSharp.WinForms;
 using ICSharpCode.SharpZipLib.Zip;
+using Package;
 using PeldaRix.MainEntity;
 using PeldaRix.MainView;
 using PeldaRix.UC;
 using Tests.DBLib;
+using ToolLib.Library;
+using UtilControl.Page;
 using UpdateServer;
 using Xunit;
 using static Tests.Recorder.SoundTests;
@@ -37,9 +43,14 @@ namespace Tests.PeldaRix
             psi.WorkingDirectory = TestPackage.Root;
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;
+            // A temporary folder of its own, which the jobs may look into.
+            string tmp = Path.Combine(Path.GetTempPath(), "inbin-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(tmp);
+            psi.EnvironmentVariables["TMPDIR"] = tmp;
             Process p = Process.Start(psi);
             string output = p.StandardOutput.ReadToEnd();
             p.WaitForExit();
+            Directory.Delete(tmp, true);
             Assert.True(p.ExitCode == 0, output);
         }
 
@@ -163,7 +174,7 @@ namespace Tests.PeldaRix
                 Assert.False(lbdown.Visible);
                 Assert.True(File.Exists(Path.Combine(Sys, "ywrj", "yw01rj0501.data")));
                 Assert.Equal(new[] { "yw01rj050101", "yw01rj050102" }, Ids(CatalogUtil.GetSubCataObjByID("yw01rj0501")));
-                Assert.Equal("曲曲折折的荷塘上面，弥望的是田田的叶子。\r\n", global::Package.PkgGeter.GetFileContent("r501", "yw01rj050101", "hetang.txt"));
+                Assert.Equal("曲曲折折的荷塘上面，弥望的是田田的叶子。\r\n", PkgGeter.GetFileContent("r501", "yw01rj050101", "hetang.txt"));
                 Assert.Empty(Directory.GetFileSystemEntries(Path.Combine(Sys, "DownLoadTmp")));
 
                 ContextMenuStrip menu = Field<Label>(tile, "lbtitle").ContextMenuStrip;
@@ -263,6 +274,115 @@ namespace Tests.PeldaRix
             {
                 server.Stop();
             }
+        }
+    
+        /// <summary>
+        /// A tall cover is scaled to the tile's height in memory, writing no temporary file.
+        /// </summary>
+        public static void TallCoverIsScaledWithoutTempFiles()
+        {
+            string cover = Path.Combine(Sys, "ywrj", "yw01rj0502.jpg");
+            using (Bitmap bmp = new Bitmap(100, 200))
+            {
+                bmp.Save(cover, ImageFormat.Jpeg);
+            }
+            try
+            {
+                FormMain main = ShowMain();
+                Control show = New("PeldaRix.UC.UCShow");
+                show.GetType().GetProperty("Catalogid").SetValue(show, "yw01rj05");
+                main.Controls.Add(show);
+                Call(show, "LoadAll");
+                Pump(200);
+                Control tile = Field<FlowLayoutPanel>(show, "flowLayoutPanelmain").Controls[1];
+                Assert.Equal(new Size(25, 50), Field<Label>(tile, "lbicon").Image.Size);
+                Assert.Empty(Directory.GetFiles(Path.GetTempPath(), "*.tmp"));
+                main.Close();
+            }
+            finally
+            {
+                File.Delete(cover);
+            }
+        }
+
+        /// <summary>
+        /// The library lists the books of its lesson: a favourite is marked and unmarked, a book not
+        /// downloaded does not open, its download can be cancelled and then runs, and the book opens.
+        /// </summary>
+        public static void LibraryBooksAreMarkedDownloadedAndOpened()
+        {
+            DataBaseUtil.ExeSQL("insert into LibBook(id,Name,Descript,IsEnjoy) values('yw01rj050301','唐诗选读','唐诗三百首选','0'),('yw01rj050302','宋词选读','宋词选','1')");
+            VersionServer server = new VersionServer(ServerRoot("yw01rj050302@1"));
+            server.Start();
+            try
+            {
+                FormMain main = ShowMain();
+                FormLib lib = new FormLib();
+                lib.Subject = "yw01rj0503";
+                lib.Show();
+                Pump(100);
+                UCLibBookVersionItem[] books = Field<FlowLayoutPanel>(lib, "flpbooks").Controls.OfType<UCLibBookVersionItem>().ToArray();
+                Assert.Equal(new[] { "唐诗选读", "宋词选读" }, books.Select(b => b.BookName));
+                Assert.False(Field<Label>(books[0], "lbldown").Visible);
+                Assert.True(Field<Label>(books[1], "lbldown").Visible);
+
+                Click(Field<PictureBox>(books[0], "pbfav"));
+                Assert.Equal("1", DataBaseUtil.GetDataView("select IsEnjoy from LibBook where id='yw01rj050301'")[0][0]);
+                Click(Field<PictureBox>(books[0], "pbfav"));
+                Assert.Equal("0", DataBaseUtil.GetDataView("select IsEnjoy from LibBook where id='yw01rj050301'")[0][0]);
+
+                Assert.Equal(new[] { "本图书未下载,请下载后使用！" }, Answering(null, () => Click(Field<Label>(books[1], "lbltitle"))));
+                Control progress = Field<Control>(books[1], "updateControler1");
+                Click(Field<Label>(books[1], "lbldown"));
+                Click(Field<Label>(progress, "lbldelete"));
+                WaitDownloads(() => { });
+                Assert.True(Field<Label>(books[1], "lbldown").Visible);
+                Assert.False(File.Exists(Path.Combine(Sys, "ywrj", "yw01rj050302.data")));
+
+                Click(Field<Label>(books[1], "lbldown"));
+                WaitDownloads(() => { });
+                Assert.False(Field<Label>(books[1], "lbldown").Visible);
+                Click(Field<Label>(books[1], "lbltitle"));
+                string text = Field<TextBox>(lib, "txtbook").Text;
+                Assert.StartsWith("《宋词选读》", text);
+                Assert.Contains("poems.txt", text);
+                Assert.Contains("宋词选读：明月几时有", text);
+                lib.Close();
+                main.Close();
+            }
+            finally
+            {
+                server.Stop();
+                DataBaseUtil.ExeSQL("delete from LibBook where id like 'yw01rj0503%'");
+            }
+        }
+
+        /// <summary>
+        /// An HTML column shows its first page wrapped in the column template (index.html when the
+        /// resource has more pages), turns to the next resource, and closes its browser.
+        /// </summary>
+        public static void ColumnPageIsWrappedAndPaged()
+        {
+            FormMain main = ShowMain();
+            F_Context.NowLessonid = "yw01rj0506";
+            ColumnViewBrowserColumn column = new ColumnViewBrowserColumn();
+            column.ColumnID = "yw01rj050601";
+            main.ShowView(column);
+            column.initBok(column.ColumnID);
+            ChromiumWebBrowser browser = Field<ChromiumWebBrowser>(column, "browser");
+            string page = Path.Combine(PkgUtil.GetTempDirectory(), "r506", "index.html");
+            Assert.Equal(page, browser.Address);
+            Assert.Contains("<body><p>荷塘月色</p></body>", File.ReadAllText(page));
+
+            Click(Field<UCForBackButton>(column, "ucForBackButton1").Controls["lblFor"]);
+            page = Path.Combine(PkgUtil.GetTempDirectory(), "r507", "index.html");
+            Assert.Equal(page, browser.Address);
+            Assert.Contains("<body><p>第二页</p></body>", File.ReadAllText(page));
+
+            column.BeforeClose();
+            Assert.Equal("", browser.Address);
+            Assert.True(browser.IsDisposed);
+            main.Close();
         }
     }
 }

@@ -94,6 +94,11 @@ namespace PeldaRix.MainEntity
                     {
                         throw new Exception("下载失败，请稍后再试！");
                     }
+                    if (BGW.CancellationPending)
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
                     done += dm.HttpSizes[i];
                     Report(done, total);
                 }

@@ -94,9 +94,9 @@ namespace PeldaRix.UC
             if (files.Length > 0)
             {
                 var fileInfo = new FileInfo(files[0]);
-                // Only the first .html file found is used. It is renamed so that the rest of the
-                // method and the browser always open index.html.
-                if (fileInfo.Name.ToLower() != "index.html")
+                // The first .html file found is used unless there is an index.html. It is renamed so
+                // that the rest of the method and the browser always open index.html.
+                if (fileInfo.Name.ToLower() != "index.html" && !File.Exists(Path.Combine(tempdir, "index.html")))
                 {
                     File.Move(files[0], Path.Combine(tempdir, "index.html"));
                 }

@@ -83,17 +83,13 @@ namespace PeldaRix.UC
                 if (File.Exists(CoverImgFilePath))
                 {
 
-                    // Both fields point at one Image object. Image.FromFile keeps the cover file
-                    // open while that object is alive.
-                    this.image1 = this.image2 = Image.FromFile(CoverImgFilePath);
+                    // The cover is read into memory, so the file is not kept open while the tile shows
+                    // it (deleting the lesson's content deletes it).
+                    this.image1 = this.image2 = Image.FromStream(new MemoryStream(File.ReadAllBytes(CoverImgFilePath)));
 
                     //判断图片高度是否小于50，如果是不对其进行任何缩放，如果不是等比缩放至 50高度时的宽度
                     if (image1.Height > 50)
                     {
-                        // GetTempFileName creates a new empty file on every call, so each load of
-                        // a tall cover adds one temp file.
-                        string tempFile = System.IO.Path.GetTempFileName();
-                        bool issucc = true;
                         // Width is scaled by the same ratio as height, multiplying before dividing
                         // so integer division keeps precision. A 300x100 cover becomes 150x50, and
                         // a 40x200 cover becomes 10x50 instead of truncating to 0.
@@ -103,25 +99,9 @@ namespace PeldaRix.UC
                         gh.SmoothingMode = SmoothingMode.HighQuality;
                         gh.Clear(Color.Transparent);
                         gh.DrawImage(this.image1, new Rectangle(0, 0, img.Width, img.Height), new Rectangle(0, 0, this.image1.Width, this.image1.Height), GraphicsUnit.Pixel);
-                        try
-                        {
-                            img.Save(tempFile, System.Drawing.Imaging.ImageFormat.Jpeg);
-                        }
-                        catch (Exception ex)
-                        {
-                            issucc = false;
-                        }
-                        finally
-                        {
-                            img.Dispose();
-                            gh.Dispose();
-                        }
-                        if (issucc)
-                        {
-                            // The scaled copy replaces the cover only when the save succeeded.
-                            // Otherwise the full-size cover stays in both fields.
-                            this.image1 = this.image2 = Image.FromFile(tempFile);
-                        }
+                        gh.Dispose();
+                        // The scaled copy is kept in memory and replaces the cover; no file is written.
+                        this.image1 = this.image2 = img;
                     }
                 }
                 else

@@ -116,6 +116,7 @@ namespace PeldaRix.UC
             this.updateControler1.Size = new System.Drawing.Size(82, 32);
             this.updateControler1.TabIndex = 5;
             this.updateControler1.Visible = false;
+            this.updateControler1.DeleteClicked += new System.Action<string>(this.updateControler1_DeleteClicked);
             // 
             // UCLibBookVersionItem
             // 

@@ -28,13 +28,17 @@ insert into DoExamTime(id,ExamID,BeginTime,EndTime,Point) values
   ('t3', 'e03', '2024-03-07 10:00:00', '2024-03-07 10:20:00', 90),
   ('t4', 'e05', '2024-03-07 11:00:00', '2024-03-07 11:20:00', 80);
 -- 003 PeldaRix（issue 13、16）：第五单元。荷塘月色（yw01rj0501）的课程包不在学科盘里，从版本服务替身下载；
--- 词语积累（"2"）、书库（"5"，书在系统库 LibBook）、地图（"8" 图片由测试生成，"a" PDF）
+-- 词语积累（"2"）、书库（"5"，书在系统库 LibBook）、地图（"8" 图片由测试生成，"a" PDF）、网页栏目
 insert into [catalog](id,catalogname,iscolumn,restype,refid,orderno,descript) values
   ('yw01rj05', '第五单元', '', '', 'yw01rj', 5, ''),
   ('yw01rj0501', '荷塘月色', '1', '', 'yw01rj05', 1, ''),
   ('yw01rj0502', '词语积累', '2', '', 'yw01rj05', 2, ''),
   ('yw01rj0503', '课外书库', '5', '', 'yw01rj05', 3, ''),
   ('yw01rj0504', '中国地形图', '8', '', 'yw01rj05', 4, ''),
-  ('yw01rj0505', '中国地形图（PDF）', 'a', '', 'yw01rj05', 5, '');
-insert into cata_res(cataid,resid,orderno) values ('yw01rj0502', 'r502', 1), ('yw01rj0504', 'r504', 1), ('yw01rj0505', 'r505', 1);
-insert into res_file(resid,filename) values ('r502', 'words.txt'), ('r504', 'map.png'), ('r505', 'map.pdf');
+  ('yw01rj0505', '中国地形图（PDF）', 'a', '', 'yw01rj05', 5, ''),
+  ('yw01rj0506', '荷塘月色（网页）', '1', '', 'yw01rj05', 6, ''),
+  ('yw01rj050601', '课文网页', '', '', 'yw01rj0506', 1, '');
+insert into cata_res(cataid,resid,orderno) values ('yw01rj0502', 'r502', 1), ('yw01rj0504', 'r504', 1), ('yw01rj0505', 'r505', 1),
+  ('yw01rj050601', 'r506', 1), ('yw01rj050601', 'r507', 2);
+insert into res_file(resid,filename) values ('r502', 'words.txt'), ('r504', 'map.png'), ('r505', 'map.pdf'),
+  ('r506', 'index.html'), ('r506', 'a.html'), ('r507', 'page.html');
