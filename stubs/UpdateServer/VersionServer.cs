@@ -67,16 +67,23 @@ namespace UpdateServer
             {
                 return;
             }
-            using (HttpListenerResponse response = context.Response)
+            try
             {
-                if (context.Request.Url.AbsolutePath.StartsWith("/files/"))
+                using (HttpListenerResponse response = context.Response)
                 {
-                    SendFile(context.Request, response);
+                    if (context.Request.Url.AbsolutePath.StartsWith("/files/"))
+                    {
+                        SendFile(context.Request, response);
+                    }
+                    else
+                    {
+                        Answer(context.Request, response);
+                    }
                 }
-                else
-                {
-                    Answer(context.Request, response);
-                }
+            }
+            catch (Exception)
+            {
+                // A bad request, or a client that went away while it was answered.
             }
         }
 
@@ -101,7 +108,17 @@ namespace UpdateServer
                 XmlNode arg = op[ps[i].Name, Tempuri];
                 args[i] = arg == null ? null : arg.InnerText;
             }
-            object result = method.Invoke(this, args);
+            object result;
+            try
+            {
+                result = method.Invoke(this, args);
+            }
+            catch (TargetInvocationException)
+            {
+                // An operation the shell does not call.
+                response.StatusCode = 500;
+                return;
+            }
 
             response.ContentType = "text/xml; charset=utf-8";
             using (XmlWriter w = XmlWriter.Create(response.OutputStream, new XmlWriterSettings { Encoding = new UTF8Encoding(false) }))

@@ -131,6 +131,8 @@ namespace PeldaRix.MainView
             //
             // VersionListView
             //
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.flpversion);
             this.Controls.Add(this.lbupdate);
