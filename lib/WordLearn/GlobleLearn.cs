@@ -3,6 +3,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using BaseView;
+using UtilControl.Other;
 using DBLib;
 using Package;
 
@@ -46,35 +47,19 @@ namespace WordLearn
 
         #region --- Windows Form Designer generated code ---
 
-        private Label lbtitle;
-        private Label lbclose;
+        private UCTitleBar lbtitle;
         private TextBox txtcontent;
 
         private void InitializeComponent()
         {
-            this.lbtitle = new System.Windows.Forms.Label();
-            this.lbclose = new System.Windows.Forms.Label();
+            this.lbtitle = new UtilControl.Other.UCTitleBar();
             this.txtcontent = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
             //
             // lbtitle
             //
-            this.lbtitle.Controls.Add(this.lbclose);
-            this.lbtitle.Dock = System.Windows.Forms.DockStyle.Top;
-            this.lbtitle.Font = new System.Drawing.Font("宋体", 14F);
             this.lbtitle.Name = "lbtitle";
-            this.lbtitle.Size = new System.Drawing.Size(1024, 40);
-            this.lbtitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            //
-            // lbclose
-            //
-            this.lbclose.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lbclose.Dock = System.Windows.Forms.DockStyle.Right;
-            this.lbclose.Name = "lbclose";
-            this.lbclose.Size = new System.Drawing.Size(60, 40);
-            this.lbclose.Text = "关闭";
-            this.lbclose.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbclose.Click += new System.EventHandler(this.lbclose_Click);
+            this.lbtitle.CloseClick += new System.EventHandler(this.lbclose_Click);
             //
             // txtcontent
             //

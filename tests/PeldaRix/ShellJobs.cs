@@ -110,16 +110,16 @@ namespace Tests.PeldaRix
         }
 
         /// <summary>
-        /// A control of the shell's own (internal) types
+        /// The tiles of unit yw01rj05 in a UCShow, as ViewDir shows a level of lessons
         /// </summary>
-        internal static Control New(string type)
+        private static Control ShowUnit(FormMain main)
         {
-            return (Control)Activator.CreateInstance(typeof(F_Context).Assembly.GetType(type), true);
-        }
-
-        internal static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+            Control show = (Control)Activator.CreateInstance(typeof(F_Context).Assembly.GetType("PeldaRix.UC.UCShow"), true);
+            show.GetType().GetProperty("Catalogid").SetValue(show, "yw01rj05");
+            main.Controls.Add(show);
+            show.GetType().GetMethod("LoadAll").Invoke(show, null);
+            Pump(200);
+            return show;
         }
 
         /// <summary>
@@ -155,11 +155,7 @@ namespace Tests.PeldaRix
             try
             {
                 FormMain main = ShowMain();
-                Control show = New("PeldaRix.UC.UCShow");
-                show.GetType().GetProperty("Catalogid").SetValue(show, "yw01rj05");
-                main.Controls.Add(show);
-                Call(show, "LoadAll");
-                Pump(200);
+                Control show = ShowUnit(main);
                 Control tile = Field<FlowLayoutPanel>(show, "flowLayoutPanelmain").Controls[0];
                 Label lbdown = Field<Label>(tile, "lbdown");
                 Control progress = Field<Control>(tile, "updateControler1");
@@ -289,11 +285,7 @@ namespace Tests.PeldaRix
             try
             {
                 FormMain main = ShowMain();
-                Control show = New("PeldaRix.UC.UCShow");
-                show.GetType().GetProperty("Catalogid").SetValue(show, "yw01rj05");
-                main.Controls.Add(show);
-                Call(show, "LoadAll");
-                Pump(200);
+                Control show = ShowUnit(main);
                 Control tile = Field<FlowLayoutPanel>(show, "flowLayoutPanelmain").Controls[1];
                 Assert.Equal(new Size(25, 50), Field<Label>(tile, "lbicon").Image.Size);
                 Assert.Empty(Directory.GetFiles(Path.GetTempPath(), "*.tmp"));

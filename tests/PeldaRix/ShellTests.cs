@@ -22,6 +22,14 @@ namespace Tests.PeldaRix
     [Collection("DataLayer")]
     public class ShellTests
     {
+        /// <summary>
+        /// Clicks 关闭 on a screen's title bar
+        /// </summary>
+        private static void Close(Control view)
+        {
+            Click(Field<Label>(view, "lbtitle").Controls["lbclose"]);
+        }
+
         [Fact]
         public void LessonDownloadsAndItsContentIsDeleted()
         {
@@ -65,7 +73,7 @@ namespace Tests.PeldaRix
             Assert.Equal("[r502] words.txt" + Environment.NewLine + "蓊蓊郁郁 袅娜 踱步\r\n" + Environment.NewLine, Field<TextBox>(v1, "txtcontent").Text);
             Assert.Equal(main.ClientSize, v1.Size);
 
-            Click(Field<Label>(v1, "lbclose"));
+            Close(v1);
             Assert.True(closed);
             Assert.Empty(main.Controls);
             main.Close();
@@ -88,7 +96,7 @@ namespace Tests.PeldaRix
             Pump(100);
             Assert.Equal("中国地形图", Field<Label>(v5, "lbtitle").Text);
             Assert.Equal(new Size(40, 30), Field<PictureBox>(v5, "pbmap").Image.Size);
-            Click(Field<Label>(v5, "lbclose"));
+            Close(v5);
 
             FormMap mapControl = (FormMap)new FormMapFactory().CreateView("yw01rj0505");
             mapControl.Extention = "pdf";
@@ -98,7 +106,7 @@ namespace Tests.PeldaRix
             Assert.EndsWith(Path.Combine("r505", "map.pdf"), pdf);
             Assert.Equal("%PDF-1.4\n", File.ReadAllText(pdf));
             Assert.Null(Field<PictureBox>(mapControl, "pbmap").Image);
-            Click(Field<Label>(mapControl, "lbclose"));
+            Close(mapControl);
             Assert.Empty(main.Controls);
             main.Close();
             File.Delete(data);
@@ -117,7 +125,7 @@ namespace Tests.PeldaRix
             ChromiumWebBrowser browser = Field<ChromiumWebBrowser>(win, "browser");
             Assert.Equal("http://127.0.0.1:47355/gf/gf001", browser.Address);
 
-            Click(Field<Label>(win, "lbclose"));
+            Close(win);
             Assert.Equal("", browser.Address);
             Assert.Empty(main.Controls);
             main.Close();

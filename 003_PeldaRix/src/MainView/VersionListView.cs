@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using BaseView;
+using UtilControl.Other;
 using DBLib;
 using PeldaRix.MainDal;
 using PeldaRix.MainEntity;
@@ -71,16 +72,14 @@ namespace PeldaRix.MainView
 
         #region --- Windows Form Designer generated code ---
 
-        private Label lbtitle;
-        private Label lbclose;
+        private UCTitleBar lbtitle;
         private FlowLayoutPanel flpversion;
         private Label lbupdate;
         private FlowLayoutPanel flpupdate;
 
         private void InitializeComponent()
         {
-            this.lbtitle = new System.Windows.Forms.Label();
-            this.lbclose = new System.Windows.Forms.Label();
+            this.lbtitle = new UtilControl.Other.UCTitleBar();
             this.flpversion = new System.Windows.Forms.FlowLayoutPanel();
             this.lbupdate = new System.Windows.Forms.Label();
             this.flpupdate = new System.Windows.Forms.FlowLayoutPanel();
@@ -88,22 +87,9 @@ namespace PeldaRix.MainView
             //
             // lbtitle
             //
-            this.lbtitle.Controls.Add(this.lbclose);
-            this.lbtitle.Dock = System.Windows.Forms.DockStyle.Top;
-            this.lbtitle.Font = new System.Drawing.Font("宋体", 14F);
-            this.lbtitle.Name = "lbtitle";
             this.lbtitle.Size = new System.Drawing.Size(760, 40);
-            this.lbtitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            //
-            // lbclose
-            //
-            this.lbclose.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lbclose.Dock = System.Windows.Forms.DockStyle.Right;
-            this.lbclose.Name = "lbclose";
-            this.lbclose.Size = new System.Drawing.Size(60, 40);
-            this.lbclose.Text = "关闭";
-            this.lbclose.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbclose.Click += new System.EventHandler(this.lbclose_Click);
+            this.lbtitle.Name = "lbtitle";
+            this.lbtitle.CloseClick += new System.EventHandler(this.lbclose_Click);
             //
             // flpversion
             //

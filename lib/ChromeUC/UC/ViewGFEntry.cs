@@ -1,6 +1,6 @@
 using System;
-using System.Windows.Forms;
 using BaseView;
+using UtilControl.Other;
 using CefSharp.WinForms;
 using Lib.Utils;
 
@@ -39,34 +39,19 @@ namespace ChromeUC.UC
 
         #region --- Windows Form Designer generated code ---
 
-        private Label lbtitle;
-        private Label lbclose;
+        private UCTitleBar lbtitle;
         private ChromiumWebBrowser browser;
 
         private void InitializeComponent()
         {
-            this.lbtitle = new System.Windows.Forms.Label();
-            this.lbclose = new System.Windows.Forms.Label();
+            this.lbtitle = new UtilControl.Other.UCTitleBar();
             this.browser = new CefSharp.WinForms.ChromiumWebBrowser("");
             this.SuspendLayout();
             //
             // lbtitle
             //
-            this.lbtitle.Controls.Add(this.lbclose);
-            this.lbtitle.Dock = System.Windows.Forms.DockStyle.Top;
             this.lbtitle.Name = "lbtitle";
-            this.lbtitle.Size = new System.Drawing.Size(1024, 40);
-            this.lbtitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            //
-            // lbclose
-            //
-            this.lbclose.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lbclose.Dock = System.Windows.Forms.DockStyle.Right;
-            this.lbclose.Name = "lbclose";
-            this.lbclose.Size = new System.Drawing.Size(60, 40);
-            this.lbclose.Text = "关闭";
-            this.lbclose.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbclose.Click += new System.EventHandler(this.lbclose_Click);
+            this.lbtitle.CloseClick += new System.EventHandler(this.lbclose_Click);
             //
             // browser
             //
