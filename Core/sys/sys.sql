@@ -69,3 +69,8 @@ create table ExamSub (
 -- 题型的答题方式（011 QuesAnswer、FormJLBase）：1 单选，2 多选，3 判断（对/错），4 填空，5 问答，6 写作
 insert into QuestTypeShow(SubTypeName,ShowType) values ('单选题', 1), ('多选题', 2), ('判断题', 3), ('填空题', 4),
   ('问答题', 5), ('写作', 6), ('书面表达', 6);
+-- 单独下载的课程和书的数据版本（003 LessonVersionDal；由课程包中的 sys.sql 写入），没有行时为所在学科版本的 version
+create table LessonVersion (
+  LessonCode varchar(50) collate nocase,
+  Version varchar(50) collate nocase
+);

@@ -64,3 +64,18 @@ insert into InfoTree(ID,PID,TreeName,OrderNo,showtype,isshowinzx,isshowinth,stat
   ('yw200102', 'yw2001', '诗句理解', 2, '1', '1', '1', '0');
 insert into InfoPoint(questid,infopoint) values ('qyw2001', 'yw200101'), ('qyw2002', 'yw200101'), ('qyw2003', 'yw200102'),
   ('qyw2004', 'yw200102');
+-- 003 PeldaRix（issue 13、16）：第五单元。荷塘月色（yw01rj0501）的课程包不在学科盘里，从版本服务替身下载；
+-- 词语积累（"2"）、书库（"5"，书在系统库 LibBook）、地图（"8" 图片由测试生成，"a" PDF）、网页栏目
+insert into [catalog](id,catalogname,iscolumn,restype,refid,orderno,descript) values
+  ('yw01rj05', '第五单元', '', '', 'yw01rj', 5, ''),
+  ('yw01rj0501', '荷塘月色', '1', '', 'yw01rj05', 1, ''),
+  ('yw01rj0502', '词语积累', '2', '', 'yw01rj05', 2, ''),
+  ('yw01rj0503', '课外书库', '5', '', 'yw01rj05', 3, ''),
+  ('yw01rj0504', '中国地形图', '8', '', 'yw01rj05', 4, ''),
+  ('yw01rj0505', '中国地形图（PDF）', 'a', '', 'yw01rj05', 5, ''),
+  ('yw01rj0506', '荷塘月色（网页）', '1', '', 'yw01rj05', 6, ''),
+  ('yw01rj050601', '课文网页', '', '', 'yw01rj0506', 1, '');
+insert into cata_res(cataid,resid,orderno) values ('yw01rj0502', 'r502', 1), ('yw01rj0504', 'r504', 1), ('yw01rj0505', 'r505', 1),
+  ('yw01rj050601', 'r506', 1), ('yw01rj050601', 'r507', 2);
+insert into res_file(resid,filename) values ('r502', 'words.txt'), ('r504', 'map.png'), ('r505', 'map.pdf'),
+  ('r506', 'index.html'), ('r506', 'a.html'), ('r507', 'page.html');
