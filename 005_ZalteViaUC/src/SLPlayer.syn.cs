@@ -82,6 +82,11 @@ namespace ZalteVia.UC
         private MusicBar musicBar1;
         private Label label1;
         private MusicBar voiceBar;
+        private AxWMPLib.AxWindowsMediaPlayer axmp;
+        /// <summary>
+        /// 播放进度的计时器，各视频共用一个
+        /// </summary>
+        private Timer timerplayer;
         private bool IFPause = false;
         public void InitMain()
         {
@@ -315,7 +320,7 @@ namespace ZalteVia.UC
                 // loading overlay, is marshalled back through Invoke.
                 Thread t = new Thread(() =>
                 {
-                    videoFile.TempPath = ZalteVia.Util.PkgGeter.GetTempFile(item.LessonID, videoFile.ID, videoFile.FileName);
+                    videoFile.TempPath = ZalteVia.Util.PkgGeter.GetTempFile(videoFile.ID, item.LessonID, videoFile.FileName);
                     this.Invoke(new Action(() =>
                     {
                         this.Controls.Remove(uc);
@@ -344,9 +349,12 @@ namespace ZalteVia.UC
                 timer.Start();
             }
 
-            Timer timerplayer = new Timer();
-            timerplayer.Tick += timerPlayer_Tick;
-            timerplayer.Interval = 1000;
+            if (timerplayer == null)
+            {
+                timerplayer = new Timer();
+                timerplayer.Tick += timerPlayer_Tick;
+                timerplayer.Interval = 1000;
+            }
             timerplayer.Start();
         }
 
@@ -411,6 +419,10 @@ namespace ZalteVia.UC
         /// </summary>
         public void StopMedia()
         {
+            if (timerplayer != null)
+            {
+                timerplayer.Stop();
+            }
             // Stop is issued only when the player is not already stopped.
             if (axmp.playState != WMPLib.WMPPlayState.wmppsStopped)
             {

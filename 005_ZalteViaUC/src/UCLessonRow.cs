@@ -553,14 +553,14 @@ namespace ZalteVia.UC
                 if (downloadTask.Status.ToUpper() == "PAUSED")
                 {
                     downloadTask.Status = "Downloading";
-                    lblStart.Image = ZalteVia.Properties.Resources.new_start_1;
+                    lblStart.Image = ZalteVia.Properties.Resources.new_zt1;
                     lblText2.Text = "暂停";
                     LessonDownLoadUtil.UpdateTaskStatus(downloadTask);
                 }
                 else if (downloadTask.Status.ToUpper() == "DOWNLOADING")
                 {
                     downloadTask.Status = "Paused";
-                    lblStart.Image = ZalteVia.Properties.Resources.new_zt1;
+                    lblStart.Image = ZalteVia.Properties.Resources.new_start_1;
                     lblText2.Text = "继续";
                     LessonDownLoadUtil.UpdateTaskStatus(downloadTask);
                     threadData.PercentChange -= threadData_PercentChange;
