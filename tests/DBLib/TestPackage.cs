@@ -38,6 +38,14 @@ namespace Tests.DBLib
             // The read-along audio (silence) is made here rather than kept as a binary file.
             WriteSilence(Path.Combine(src, "pkg", "ld", "yw01rj0101", "r002", "r002.wav"), 9);
             WriteSilence(Path.Combine(src, "pkg", "ld", "yw01rj0103", "r101", "r101.wav"), 10);
+            // The two videos of the lesson list's video lesson: WAV silence, whose length the
+            // Windows Media Player stand-in reads from the header.
+            foreach (string video in new[] { "r401/01@导入.mp4", "r402/02@例题.mp4" })
+            {
+                string file = Path.Combine(src, "pkg", "ld", "yw01rj0401", video);
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                WriteSilence(file, 5);
+            }
             foreach (string lesson in Directory.GetDirectories(Path.Combine(src, "pkg", "ld")))
             {
                 new FastZip().CreateZip(Path.Combine(pkg, "ld", Path.GetFileName(lesson) + ".data"), lesson, true, null);

@@ -59,6 +59,9 @@ namespace ZalteVia.View
                 this.ClientSize = new System.Drawing.Size(this.ClientSize.Width, txtInfo.Height);
                 return;
             }
+            // Play is called before ShowDialog; the player's worker hands the video back through
+            // Invoke, which needs a window handle.
+            CreateHandle();
             ucPlayer.MediaList = list;
             ucPlayer.InitMain();
         }

@@ -27,10 +27,7 @@ namespace ZalteVia.View
         public Screen_LessonList(string sbjShort, string sbjCode, string lessonName, string softType)
         {
             InitializeComponent();
-            if (F_Context.SizeMode == ESizeMode.Size1600)
-            {
-                this.Size = new Size(1600, 900);
-            }
+            this.Size = F_Context.SizeMode == ESizeMode.Size1600 ? new Size(1600, 900) : new Size(1024, 768);
             this.Title = lessonName;
             lblTitle.Text = lessonName;
             MyContext.SoftType = softType;
@@ -147,6 +144,7 @@ namespace ZalteVia.View
             // 
             // Screen_LessonList
             // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.flpLessons);
             this.Controls.Add(this.panelTop);

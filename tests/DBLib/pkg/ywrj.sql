@@ -27,3 +27,9 @@ insert into DoExamTime(id,ExamID,BeginTime,EndTime,Point) values
   ('t2', 'e03', '2024-03-06 10:00:00', '2024-03-06 10:20:00', 70),
   ('t3', 'e03', '2024-03-07 10:00:00', '2024-03-07 10:20:00', 90),
   ('t4', 'e05', '2024-03-07 11:00:00', '2024-03-07 11:20:00', 80);
+-- 005 课程列表（issue 15）：视频课 yw01rj0401（类型 v，说明为课程服务中的学科代码），两段视频由 TestPackage 生成
+insert into [catalog](id,catalogname,iscolumn,restype,refid,orderno,descript) values
+  ('yw01rj04', '第四单元', '', '', 'yw01rj', 4, ''),
+  ('yw01rj0401', '高考冲刺', 'v', '', 'yw01rj04', 1, 'ywgk');
+insert into cata_res(cataid,resid,orderno) values ('yw01rj0401', 'r401', 1), ('yw01rj0401', 'r402', 2);
+insert into res_file(resid,filename) values ('r401', '01@导入.mp4'), ('r402', '02@例题.mp4');
