@@ -79,3 +79,9 @@ insert into cata_res(cataid,resid,orderno) values ('yw01rj0502', 'r502', 1), ('y
   ('yw01rj050601', 'r506', 1), ('yw01rj050601', 'r507', 2);
 insert into res_file(resid,filename) values ('r502', 'words.txt'), ('r504', 'map.png'), ('r505', 'map.pdf'),
   ('r506', 'index.html'), ('r506', 'a.html'), ('r507', 'page.html');
+-- 005 课程列表（issue 15）：视频课 yw01rj0401（类型 v，说明为课程服务中的学科代码），两段视频由 TestPackage 生成
+insert into [catalog](id,catalogname,iscolumn,restype,refid,orderno,descript) values
+  ('yw01rj04', '第四单元', '', '', 'yw01rj', 4, ''),
+  ('yw01rj0401', '高考冲刺', 'v', '', 'yw01rj04', 1, 'ywgk');
+insert into cata_res(cataid,resid,orderno) values ('yw01rj0401', 'r401', 1), ('yw01rj0401', 'r402', 2);
+insert into res_file(resid,filename) values ('r401', '01@导入.mp4'), ('r402', '02@例题.mp4');
