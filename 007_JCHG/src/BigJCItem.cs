@@ -114,15 +114,16 @@ namespace JCHG
             if (imgsub != null && imgsub!="")
             {
 
+                string imgpath = System.IO.Path.Combine(System.Environment.CurrentDirectory, columnid + imgsub);
                 try
                 {
                     // A load failure only shows message boxes; the item is still built without a
                     // picture.
-                    pbmain.Image = Image.FromFile(System.Environment.CurrentDirectory + "\\"+columnid + imgsub);
+                    pbmain.Image = Image.FromFile(imgpath);
                 }
                 catch(Exception ex)
                 {
-                    MessageBox.Show(System.Environment.CurrentDirectory + "\\"+imgsub);
+                    MessageBox.Show(imgpath);
                     MessageBox.Show(ex.ToString());
                 }
                 pbmain.Dock = DockStyle.Bottom;
@@ -311,7 +312,11 @@ namespace JCHG
             if (e.KeyCode == Keys.Return)
             {
                 TextBox tb = sender as TextBox;
-                tb.KeyDown -= new KeyEventHandler(tb_KeyDown);
+                // Enter on an empty box checks nothing; CheckAnswer drops the handlers.
+                if (tb.Text == "")
+                {
+                    return;
+                }
                 if (isfinish)
                 {
                     return;
@@ -339,11 +344,15 @@ namespace JCHG
         }
 
         /// <summary>
-        /// A later click on a checked box opens the list read-only. Matching is exact and
-        /// case-sensitive against the first answer.
+        /// A box is checked once: its answering handlers go, and a later click opens the list in
+        /// view mode, where a pick changes the text and colour but runs no new check. Matching is
+        /// exact and case-sensitive against the first answer.
         /// </summary>
         private void CheckAnswer(TextBox tb)
         {
+            tb.KeyDown -= new KeyEventHandler(tb_KeyDown);
+            tb.LostFocus -= new EventHandler(tb_LostFocus);
+            tb.Click -= new EventHandler(tb_Click);
             tb.Click += new EventHandler(tbnew_Click);
             string[] anwser = tb.Tag as string[];
             if (tb.Text == anwser[0])
@@ -397,6 +406,7 @@ namespace JCHG
 				
 
 	                this.audioplayer.Focus();
+                    this.isRight = alllight;
                     if (alllight)
                     {
                         pbresult.Visible = true;
@@ -444,7 +454,13 @@ namespace JCHG
             pop.ShowDialog();
 
 
-            // ShowDialog blocks, so the check runs only after the list closes.
+            // ShowDialog blocks, so the check runs only after the list closes. Closed without a
+            // choice, the box stays unanswered and opens the list again.
+            if (tb.Text == "")
+            {
+                tb.Click += new EventHandler(tb_Click);
+                return;
+            }
             CheckAnswer(tb);
         }
 

@@ -97,9 +97,9 @@ namespace JCHG
         }
 
         #endregion
-        private System.Windows.Forms.FlowLayoutPanel flpmain;
+        protected System.Windows.Forms.FlowLayoutPanel flpmain;
         private System.Windows.Forms.Label lbltitle;
-        private UtilControl.Page.PageInfo pageInfo1;
+        protected UtilControl.Page.PageInfo pageInfo1;
         private System.Windows.Forms.Panel panel1;
      
 

@@ -17,11 +17,11 @@ namespace JCHG
         /// page rebuilds finished items in view mode.
         /// </summary>
         int finishcount = 0;
-        bool[] isanswer;
+        protected bool[] isanswer;
 
         int blankcount = 0;
         int rightcount = 0;
-        bool[] isRight;
+        protected bool[] isRight;
 
         public BigJCMain()
         {
@@ -60,7 +60,7 @@ namespace JCHG
             MainInit(bw);
         }
 
-        public bool isdebug = false; ArrayList sentarr = new ArrayList();
+        public bool isdebug = false; protected ArrayList sentarr = new ArrayList();
         public void InitAll(bool isdebug)
         {
 
@@ -193,7 +193,7 @@ namespace JCHG
             return blanknum;
         }
 
-        private void LoadPage(int p)
+        protected virtual void LoadPage(int p)
         {
             flpmain.Controls.Clear();
             pageInfo1.LoadData(p, 2, sentarr.Count);
@@ -239,19 +239,19 @@ namespace JCHG
         void jc_onFinishBlank(object sender, EventArgs e)
         {
             BigJCItem jci = sender as BigJCItem;
-            int index = (int)jci.Tag;
+            FinishSentence((int)jci.Tag, jci.rightnum, jci.isRight);
+        }
+
+        /// <summary>
+        /// 记下一句的结果（答对的空数、整句是否全对），全部答完时显示答对的空数
+        /// </summary>
+        protected void FinishSentence(int index, int rightnum, bool isright)
+        {
             isanswer[index] = true;
 
-            // A sentence counts as right if any of its blanks is right.
-            if (jci.rightnum == 0)
-            {
-                isRight[index] = false;
-            }
-            else
-            {
-                isRight[index] = true;
-            }
-            rightcount = rightcount + jci.rightnum;
+            // The item's own verdict: a sentence counts as right only when all its blanks are.
+            isRight[index] = isright;
+            rightcount = rightcount + rightnum;
 
             finishcount++;
 

@@ -186,15 +186,16 @@ namespace JCHG
             {
                 return;
             }
+            // Path is the working directory, then columnid, then the image part. A failure
+            // shows the path and error but does not stop loading.
+            string imgpath = Path.Combine(Environment.CurrentDirectory, columnid + imgsub);
             try
             {
-                // Path is the working directory, then columnid, then the image part. A failure
-                // shows the path and error but does not stop loading.
-                pbmain.Image = Image.FromFile(Environment.CurrentDirectory + "\\" + columnid + imgsub);
+                pbmain.Image = Image.FromFile(imgpath);
             }
             catch (Exception ex)
             {
-                MessageBox.Show(Environment.CurrentDirectory + "\\" + imgsub);
+                MessageBox.Show(imgpath);
                 MessageBox.Show(ex.ToString());
             }
 
@@ -376,8 +377,11 @@ namespace JCHG
             if (e.KeyCode == Keys.Enter)
             {
                 TextBox tb = sender as TextBox;
-                //去掉绑定
-                tb.KeyDown -= tb_KeyDown;
+                // Enter on an empty box checks nothing; CheckAnswer drops the handlers.
+                if (tb.Text == "")
+                {
+                    return;
+                }
                 if (isfinish)
                 {
                     return;
@@ -414,8 +418,11 @@ namespace JCHG
         /// <param name="tb"></param>
         void CheckAnswer(TextBox tb)
         {
-            // After a check, clicking the box opens the pop-up in view mode to show the correct
-            // answer.
+            // A box is checked once: its answering handlers go, and clicking it afterwards opens
+            // the pop-up in view mode to show the correct answer.
+            tb.KeyDown -= tb_KeyDown;
+            tb.LostFocus -= tb_LostFocus;
+            tb.Click -= tb_Click;
             tb.Click += tbnew_Click;
             string[] xuanz = (string[])tb.Tag;
             //1..如果内容不为空,则和答案判断
@@ -468,6 +475,7 @@ namespace JCHG
                 }
                 //重置为控件格式
                 audioplayer.Focus();
+                isRight = isallright;
                 if (isallright)
                 {
                     pbresult.Visible = true;
@@ -539,9 +547,14 @@ namespace JCHG
             pos.Y = tb.PointToScreen(new Point(0, 0)).Y + tb.Height;
             pop.Location = pos;
             pop.AutoSize = true;
-            // Blocks until a choice or a click outside closes the pop-up. The box is checked
-            // either way, but an empty one does not count as done.
+            // Blocks until a choice or a click outside closes the pop-up. Closed without a choice,
+            // the box stays unanswered and opens the pop-up again.
             pop.ShowDialog();
+            if (tb.Text == "")
+            {
+                tb.Click += tb_Click;
+                return;
+            }
             CheckAnswer(tb);
         }
 

@@ -75,7 +75,7 @@ namespace Tests.DBLib
             Assert.Equal("", CatalogUtil.GetCatalogNameByID("yw01rj02"));
 
             CatalogUtil.FreshCataItemsByID("yw01rj", false);
-            Assert.Equal(new[] { "yw01rj01", "yw01rj02" }, Ids(CatalogUtil.GetSubCataObjByID("yw01rj")));
+            Assert.Equal(new[] { "yw01rj01", "yw01rj02" }, Ids(CatalogUtil.GetSubCataObjByID("yw01rj")).Take(2));
 
             DataBaseUtil.ExeSQL("yw01rj02", "delete from [catalog] where [id]='yw01rj02'");
             CatalogUtil.FreshCataItemsByID("yw01rj02", true);

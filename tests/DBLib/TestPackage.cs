@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
 using ICSharpCode.SharpZipLib.Zip;
@@ -38,6 +40,10 @@ namespace Tests.DBLib
             // The read-along audio (silence) is made here rather than kept as a binary file.
             WriteSilence(Path.Combine(src, "pkg", "ld", "yw01rj0101", "r002", "r002.wav"), 9);
             WriteSilence(Path.Combine(src, "pkg", "ld", "yw01rj0103", "r101", "r101.wav"), 10);
+            // The pictures and the reading of the sentence fill-in column (#14).
+            WritePicture(Path.Combine(src, "pkg", "ld", "yw01rj0302", "r310", "p1.png"), Color.SteelBlue);
+            WritePicture(Path.Combine(src, "pkg", "ld", "yw01rj0302", "r310", "p2.png"), Color.Goldenrod);
+            WriteSilence(Path.Combine(src, "pkg", "ld", "yw01rj0302", "r310", "s1.wav"), 2);
             foreach (string lesson in Directory.GetDirectories(Path.Combine(src, "pkg", "ld")))
             {
                 new FastZip().CreateZip(Path.Combine(pkg, "ld", Path.GetFileName(lesson) + ".data"), lesson, true, null);
@@ -90,6 +96,19 @@ namespace Tests.DBLib
                 {
                     w.Write((byte)0x80);
                 }
+            }
+        }
+
+        /// <summary>
+        /// A PNG picture of one colour, 320x240.
+        /// </summary>
+        private static void WritePicture(string file, Color color)
+        {
+            using (Bitmap bmp = new Bitmap(320, 240))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.Clear(color);
+                bmp.Save(file, ImageFormat.Png);
             }
         }
 

@@ -27,3 +27,21 @@ insert into DoExamTime(id,ExamID,BeginTime,EndTime,Point) values
   ('t2', 'e03', '2024-03-06 10:00:00', '2024-03-06 10:20:00', 70),
   ('t3', 'e03', '2024-03-07 10:00:00', '2024-03-07 10:20:00', 90),
   ('t4', 'e05', '2024-03-07 11:00:00', '2024-03-07 11:20:00', 80);
+-- 第三单元（#14）：默写课程 yw01rj0301（类型 0）的两组词语；互动课程 yw01rj0302 的句词互译栏目
+-- （r310 的图片和读音由 TestPackage 生成）
+insert into [catalog](id,catalogname,iscolumn,restype,refid,orderno,descript) values
+  ('yw01rj03', '第三单元', '', '', 'yw01rj', 3, ''),
+  ('yw01rj0301', '默写', '0', '', 'yw01rj03', 1, ''),
+  ('yw01rj030101', '易错字音', '', '', 'yw01rj0301', 1, ''),
+  ('yw01rj030102', '古诗默写', '', '', 'yw01rj0301', 2, ''),
+  ('yw01rj0302', '论语十则', '1', '', 'yw01rj03', 2, ''),
+  ('yw01rj030201', '句词互译', '', '', 'yw01rj0302', 1, '');
+insert into cata_res(cataid,resid,orderno) values ('yw01rj030101', 'r301', 1), ('yw01rj030102', 'r302', 1),
+  ('yw01rj030201', 'r310', 1);
+insert into res_refer(resid,refid) values ('r301', 'w301'), ('r301', 'w302'), ('r302', 'w303');
+insert into chineseword(id,word,showtype,content,answer) values
+  ('w301', '静夜思', 's', '床前明月光，疑是地上霜。举头望明月，低头思故乡。', ''),
+  ('w302', '狼藉', 'y', '肴核既尽，杯盘狼藉。', 'láng jí@láng jiè'),
+  ('w303', '春晓', 's', '春眠不觉晓，处处闻啼鸟。', '');
+insert into res_file(resid,filename) values ('r310', 'r310jchg.txt'), ('r310', 'p1.png'), ('r310', 'p2.png'),
+  ('r310', 's1.wav');
