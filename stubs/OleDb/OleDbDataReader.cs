@@ -56,7 +56,17 @@ namespace System.Data.OleDb
 
         public object GetValue(int ordinal)
         {
-            object value = reader.GetValue(ordinal);
+            object value;
+            try
+            {
+                value = reader.GetValue(ordinal);
+            }
+            catch (FormatException)
+            {
+                // A date column holding text in the local format (as Jet takes a date written
+                // as DateTime.Now.ToString()) is read back in that format.
+                value = DateTime.Parse(reader.GetString(ordinal), System.Globalization.CultureInfo.CurrentCulture);
+            }
             if (value is long && (long)value >= int.MinValue && (long)value <= int.MaxValue)
             {
                 return (int)(long)value;

@@ -173,7 +173,7 @@ namespace MemoryChinese.DB
             return cwlist;
         }
 
-        private static ChineseWord GetEntity(DataRowView drv)
+        internal static ChineseWord GetEntity(DataRowView drv)
         {
             ChineseWord cw = new ChineseWord();
             cw.WordID = drv["id"].ToString();

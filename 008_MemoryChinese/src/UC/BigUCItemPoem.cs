@@ -161,6 +161,7 @@ namespace MemoryChinese.UC
             if (this.WordEntity.IsFinish) { return; }
 
             this.WordEntity.IsFinish = true;
+            this.WordEntity.Userresult = usertxt;
 
             if (sourcetxt == usertxt)
             {

@@ -166,6 +166,7 @@ namespace MemoryChinese.UC
             this.WordEntity.IsFinish = true;
 
             Label lb = sender as Label;
+            this.WordEntity.Userresult = lb.Text;
             lb.Width = 450;
             lb.Height = 70;
             if (lb.Tag.ToString() == "1")//正确
@@ -236,11 +237,11 @@ namespace MemoryChinese.UC
 
             if (precontent != null && precontent != "")
             {
-                // Padding counts Encoding.Default bytes, not characters. Under a GBK code page a
+                // Padding counts bytes of the local encoding (GBK), not characters. There a
                 // Chinese character is 2 bytes and gets two half-width spaces, about its width in
                 // 宋体. E.g. "杯盘狼藉" with Word "藉": top is 6 spaces plus "藉", and base is "杯盘狼" plus
                 // 2 spaces.
-                int prelen = Encoding.Default.GetBytes(precontent).Length;
+                int prelen = DBLib.SbjUtil.EncodeLocal.GetBytes(precontent).Length;
                 for (int i = 0; i < prelen; i++)
                 {
                     contenttoptxt.Append(" ");
@@ -250,7 +251,7 @@ namespace MemoryChinese.UC
 
             if (word.WordType.ToLower() == "z")
             {
-                int centerlen = Encoding.Default.GetBytes(word.Word).Length;
+                int centerlen = DBLib.SbjUtil.EncodeLocal.GetBytes(word.Word).Length;
                 for (int i = 0; i < centerlen; i++)
                 {
                     contenttoptxt.Append("_");
@@ -262,7 +263,7 @@ namespace MemoryChinese.UC
             }
 
             {
-                int centerlen = Encoding.Default.GetBytes(word.Word).Length;
+                int centerlen = DBLib.SbjUtil.EncodeLocal.GetBytes(word.Word).Length;
                 for (int i = 0; i < centerlen; i++)
                 {
                     contentbasetxt.Append(" ");
@@ -271,7 +272,7 @@ namespace MemoryChinese.UC
 
             if (mycontent != null && mycontent != "")
             {
-                int mylen = Encoding.Default.GetBytes(mycontent).Length;
+                int mylen = DBLib.SbjUtil.EncodeLocal.GetBytes(mycontent).Length;
                 for (int i = 0; i < mylen; i++)
                 {
                     contenttoptxt.Append(" ");

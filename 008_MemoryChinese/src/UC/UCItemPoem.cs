@@ -146,6 +146,7 @@ namespace MemoryChinese.UC
             if (WordEntity.IsFinish)
                 return;
             this.WordEntity.IsFinish = true;
+            this.WordEntity.Userresult = usertxt;
             if (sourcetxt == usertxt)
             {
             

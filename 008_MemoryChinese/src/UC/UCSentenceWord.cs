@@ -162,6 +162,7 @@ namespace MemoryChinese.UC
                 return;
             this.WordEntity.IsFinish = true;
             Label tmplb = sender as Label;
+            this.WordEntity.Userresult = tmplb.Text;
             tmplb.Width = 450;
             tmplb.Height = 70;
             if (tmplb.Tag.ToString() == "1")
@@ -228,10 +229,11 @@ namespace MemoryChinese.UC
             //将起始,结束字符替换为相同字符
             if (starstr != null && starstr != "")
             {
-                // Padding counts bytes in the system ANSI encoding. Under code page 936 each
-                // Chinese character is 2 bytes, matching two half-width spaces in 宋体, which keeps
-                // both layers aligned. Example: prefix "杯盘" gives 4 spaces.
-                int s1length = System.Text.Encoding.Default.GetBytes(starstr).Length;
+                // Padding counts bytes in the local encoding (code page 936, as the system ANSI
+                // encoding of Chinese Windows), whatever the system's own: each Chinese character
+                // is 2 bytes, matching two half-width spaces in 宋体, which keeps both layers
+                // aligned. Example: prefix "杯盘" gives 4 spaces.
+                int s1length = DBLib.SbjUtil.EncodeLocal.GetBytes(starstr).Length;
                 for (int i = 0; i < s1length; i++)
                 {
                     sb.Append(" ");
@@ -243,7 +245,7 @@ namespace MemoryChinese.UC
             if (word.WordType.ToLower() == "z")
             {
                 //词语中部的替换
-                int xlength = System.Text.Encoding.Default.GetBytes(word.Word).Length;
+                int xlength = DBLib.SbjUtil.EncodeLocal.GetBytes(word.Word).Length;
                 for (int i = 0; i < xlength; i++)
                 {
                     sb.Append("_");
@@ -254,7 +256,7 @@ namespace MemoryChinese.UC
                 sb.Append(word.Word);
             }
 
-            int s3length = System.Text.Encoding.Default.GetBytes(word.Word).Length;
+            int s3length = DBLib.SbjUtil.EncodeLocal.GetBytes(word.Word).Length;
             for (int i = 0; i < s3length; i++)
             {
                 sb1.Append(" ");
@@ -262,7 +264,7 @@ namespace MemoryChinese.UC
 
             if (endstr != null && endstr != "")
             {
-                int s2length = System.Text.Encoding.Default.GetBytes(endstr).Length;
+                int s2length = DBLib.SbjUtil.EncodeLocal.GetBytes(endstr).Length;
                 for (int i = 0; i < s2length; i++)
                 {
                     sb.Append(" ");
