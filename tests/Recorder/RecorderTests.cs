@@ -59,7 +59,7 @@ namespace Tests.Recorder
         /// <summary>
         /// Runs action while a timer waits for a form to show and hands it to check.
         /// </summary>
-        private static void WhenShown(Func<Form, bool> which, Action<Form> check, Action action)
+        internal static void WhenShown(Func<Form, bool> which, Action<Form> check, Action action)
         {
             Timer t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
