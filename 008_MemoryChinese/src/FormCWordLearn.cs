@@ -16,7 +16,7 @@ namespace MemoryChinese
     /// 一组词语的学习、复习、练习或测试：逐个显示（诗词用 UCItemPoem，句中词用 UCSentenceWord，1600 用 Big 控件），
     /// 学习和复习记入 CWordRecord 的学习、待复习次数，练习记入练习、答对次数，测试的结果存入 ChineseWordResult 后列出
     /// </summary>
-    public class FormCWordLearn : V_Screen
+    public class FormCWordLearn : CWordScreen
     {
         /// <summary>
         /// 每次取的词语数
@@ -36,10 +36,8 @@ namespace MemoryChinese
         public FormCWordLearn()
         {
             InitializeComponent();
-            if (F_Context.SizeMode == ESizeMode.Size1600)
-            {
-                this.Size = new Size(1600, 900);
-            }
+            // 按当前尺寸停靠，词语控件才能居中
+            PerformLayout();
         }
 
         /// <summary>
@@ -217,16 +215,8 @@ namespace MemoryChinese
             dgvresult.Visible = true;
         }
 
-        private void lblclose_Click(object sender, EventArgs e)
-        {
-            CloseMe();
-        }
-
         #region Designer
 
-        private Panel pntitle;
-        private Label lbltitle;
-        private Label lblclose;
         private Panel pnitem;
         private DataGridView dgvresult;
         private DataGridViewTextBoxColumn colcontent;
@@ -239,9 +229,6 @@ namespace MemoryChinese
 
         private void InitializeComponent()
         {
-            this.pntitle = new Panel();
-            this.lbltitle = new Label();
-            this.lblclose = new Label();
             this.pnitem = new Panel();
             this.dgvresult = new DataGridView();
             this.colcontent = new DataGridViewTextBoxColumn();
@@ -251,48 +238,10 @@ namespace MemoryChinese
             this.lblnext = new Label();
             this.lblright = new Label();
             this.lblwrong = new Label();
-            this.pntitle.SuspendLayout();
             this.pnitem.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvresult)).BeginInit();
             this.pnbuttons.SuspendLayout();
             this.SuspendLayout();
-            // 
-            // pntitle
-            // 
-            this.pntitle.BackColor = Color.FromArgb(77, 175, 123);
-            this.pntitle.Controls.Add(this.lblclose);
-            this.pntitle.Controls.Add(this.lbltitle);
-            this.pntitle.Dock = DockStyle.Top;
-            this.pntitle.Location = new Point(0, 0);
-            this.pntitle.Name = "pntitle";
-            this.pntitle.Size = new Size(1024, 60);
-            this.pntitle.TabIndex = 0;
-            // 
-            // lbltitle
-            // 
-            this.lbltitle.Anchor = AnchorStyles.Top;
-            this.lbltitle.Font = new Font("微软雅黑", 21.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.lbltitle.ForeColor = Color.White;
-            this.lbltitle.Location = new Point(112, 8);
-            this.lbltitle.Name = "lbltitle";
-            this.lbltitle.Size = new Size(800, 44);
-            this.lbltitle.TabIndex = 0;
-            this.lbltitle.TextAlign = ContentAlignment.MiddleCenter;
-            // 
-            // lblclose
-            // 
-            this.lblclose.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.lblclose.Cursor = Cursors.Hand;
-            this.lblclose.Font = new Font("微软雅黑", 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.lblclose.ForeColor = Color.White;
-            this.lblclose.Image = global::MemoryChinese.Properties.Resources.cwclose0;
-            this.lblclose.Location = new Point(970, 10);
-            this.lblclose.Name = "lblclose";
-            this.lblclose.Size = new Size(40, 40);
-            this.lblclose.TabIndex = 1;
-            this.lblclose.Text = "×";
-            this.lblclose.TextAlign = ContentAlignment.MiddleCenter;
-            this.lblclose.Click += new EventHandler(this.lblclose_Click);
             // 
             // pnitem
             // 
@@ -400,10 +349,9 @@ namespace MemoryChinese
             this.BackColor = Color.FromArgb(99, 160, 126);
             this.Controls.Add(this.pnitem);
             this.Controls.Add(this.pnbuttons);
-            this.Controls.Add(this.pntitle);
+            // 标题栏最先停靠
+            this.pntitle.SendToBack();
             this.Name = "FormCWordLearn";
-            this.Size = new Size(1024, 768);
-            this.pntitle.ResumeLayout(false);
             this.pnitem.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgvresult)).EndInit();
             this.pnbuttons.ResumeLayout(false);

@@ -14,7 +14,7 @@ namespace MemoryChinese
     /// 默写课堂：课程下每组词语一张卡片（1024 为 UCCWordItem，1600 为 BigUCCWordItem），
     /// 同时只展开一张；点卡片上的学习、复习、练习、测试打开 FormCWordLearn
     /// </summary>
-    public class FormCWordMain : V_Screen
+    public class FormCWordMain : CWordScreen
     {
         private string catalogid = "";
 
@@ -32,7 +32,6 @@ namespace MemoryChinese
             InitializeComponent();
             if (F_Context.SizeMode == ESizeMode.Size1600)
             {
-                this.Size = new Size(1600, 900);
                 this.flpunits.Bounds = new Rectangle(237, 80, 1126, 800);
             }
         }
@@ -113,64 +112,14 @@ namespace MemoryChinese
             }
         }
 
-        private void lblclose_Click(object sender, EventArgs e)
-        {
-            CloseMe();
-        }
-
         #region Designer
 
-        private Panel pntitle;
-        private Label lbltitle;
-        private Label lblclose;
         private FlowLayoutPanel flpunits;
 
         private void InitializeComponent()
         {
-            this.pntitle = new Panel();
-            this.lbltitle = new Label();
-            this.lblclose = new Label();
             this.flpunits = new FlowLayoutPanel();
-            this.pntitle.SuspendLayout();
             this.SuspendLayout();
-            // 
-            // pntitle
-            // 
-            this.pntitle.BackColor = Color.FromArgb(77, 175, 123);
-            this.pntitle.Controls.Add(this.lblclose);
-            this.pntitle.Controls.Add(this.lbltitle);
-            this.pntitle.Dock = DockStyle.Top;
-            this.pntitle.Location = new Point(0, 0);
-            this.pntitle.Name = "pntitle";
-            this.pntitle.Size = new Size(1024, 60);
-            this.pntitle.TabIndex = 0;
-            // 
-            // lbltitle
-            // 
-            this.lbltitle.Anchor = AnchorStyles.Top;
-            this.lbltitle.Font = new Font("微软雅黑", 21.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.lbltitle.ForeColor = Color.White;
-            this.lbltitle.Location = new Point(112, 8);
-            this.lbltitle.Name = "lbltitle";
-            this.lbltitle.Size = new Size(800, 44);
-            this.lbltitle.TabIndex = 0;
-            this.lbltitle.Text = "默写课堂";
-            this.lbltitle.TextAlign = ContentAlignment.MiddleCenter;
-            // 
-            // lblclose
-            // 
-            this.lblclose.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.lblclose.Cursor = Cursors.Hand;
-            this.lblclose.Font = new Font("微软雅黑", 18F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.lblclose.ForeColor = Color.White;
-            this.lblclose.Image = global::MemoryChinese.Properties.Resources.cwclose0;
-            this.lblclose.Location = new Point(970, 10);
-            this.lblclose.Name = "lblclose";
-            this.lblclose.Size = new Size(40, 40);
-            this.lblclose.TabIndex = 1;
-            this.lblclose.Text = "×";
-            this.lblclose.TextAlign = ContentAlignment.MiddleCenter;
-            this.lblclose.Click += new EventHandler(this.lblclose_Click);
             // 
             // flpunits
             // 
@@ -188,11 +137,8 @@ namespace MemoryChinese
             this.BackColor = Color.White;
             this.BackgroundImage = global::MemoryChinese.Properties.Resources.cwordbg;
             this.Controls.Add(this.flpunits);
-            this.Controls.Add(this.pntitle);
             this.Name = "FormCWordMain";
-            this.Size = new Size(1024, 768);
             this.Load += new EventHandler(this.FormCWordMain_Load);
-            this.pntitle.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 

@@ -40,6 +40,16 @@ namespace Tests.JCHG
         }
 
         /// <summary>
+        /// Types into a box and presses Enter, then leaves the box.
+        /// </summary>
+        private static void Type(TextBox box, string text)
+        {
+            box.Text = text;
+            Raise(box, "KeyDown", new KeyEventArgs(Keys.Return));
+            Raise(box, "LostFocus", EventArgs.Empty);
+        }
+
+        /// <summary>
         /// Clicks a pick-list box and, in the modal list, picks choice (null: closes it without a
         /// choice); returns whether the list opened in view mode (not modal, closed here).
         /// </summary>
@@ -80,11 +90,8 @@ namespace Tests.JCHG
             Assert.Equal(2, items.Length);
             Assert.All(items, item => Assert.NotNull(Field<PictureBox>(item, "pbmain").Image));
 
-            // Sentence 1: one typed blank, checked on Enter and not again on leaving the box.
-            TextBox typed = Boxes(items[0]).Single();
-            typed.Text = "温习";
-            Raise(typed, "KeyDown", new KeyEventArgs(Keys.Return));
-            Raise(typed, "LostFocus", EventArgs.Empty);
+            // Sentence 1: one typed blank, checked on Enter (not again on leaving the box).
+            Type(Boxes(items[0]).Single(), "温习");
             Assert.Equal(1, items[0].rightnum);
             Assert.True(items[0].isRight);
 
@@ -121,10 +128,7 @@ namespace Tests.JCHG
             Assert.IsType<JCMain>(view);
             JCItem item = Field<FlowLayoutPanel>(view, "flpmain").Controls.OfType<JCItem>().Single();
             Assert.NotNull(Field<PictureBox>(item, "pbmain").Image);
-            TextBox typed = Boxes(item).Single();
-            typed.Text = "温习";
-            Raise(typed, "KeyDown", new KeyEventArgs(Keys.Return));
-            Raise(typed, "LostFocus", EventArgs.Empty);
+            Type(Boxes(item).Single(), "温习");
             Assert.Equal(1, item.rightnum);
 
             global::UtilControl.Page.PageInfo pager = Field<global::UtilControl.Page.PageInfo>(view, "pageInfo1");

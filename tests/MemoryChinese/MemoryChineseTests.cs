@@ -8,6 +8,7 @@ using MemoryChinese.Entity;
 using MemoryChinese.UC;
 using UtilControl.Other;
 using Xunit;
+using static Tests.Recorder.RecorderTests;
 using static Tests.Recorder.SoundTests;
 
 namespace Tests.MemoryChinese
@@ -34,15 +35,6 @@ namespace Tests.MemoryChinese
             Control card = Field<FlowLayoutPanel>(screen, "flpunits").Controls[0];
             Click(Field<Label>(card, tile));
             return main.Controls[0];
-        }
-
-        private static FormMain ShowMain(ESizeMode size = ESizeMode.Size1024)
-        {
-            F_Context.SizeMode = size;
-            FormMain main = new FormMain();
-            F_Context.FormRoot = main;
-            main.Show();
-            return main;
         }
 
         private static DataRowView Record(string wid)

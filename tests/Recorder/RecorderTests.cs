@@ -33,7 +33,7 @@ namespace Tests.Recorder
             form.GetType().GetField("mPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, RecDir + "\\");
         }
 
-        private static FormMain ShowMain(ESizeMode size = ESizeMode.Size1024)
+        internal static FormMain ShowMain(ESizeMode size = ESizeMode.Size1024)
         {
             F_Context.SizeMode = size;
             FormMain main = new FormMain();
