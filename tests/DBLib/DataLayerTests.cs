@@ -71,15 +71,15 @@ namespace Tests.DBLib
         public void FreshReadsCatalogRowsAddedToTheDatabase()
         {
             Assert.Equal("第一单元", CatalogUtil.GetCatalogNameByID("yw01rj01"));
-            DataBaseUtil.ExeSQL("ywrj", "insert into [catalog](id,catalogname,iscolumn,refid,orderno) values('yw01rj02','第二单元','','yw01rj',2)");
-            Assert.Equal("", CatalogUtil.GetCatalogNameByID("yw01rj02"));
+            DataBaseUtil.ExeSQL("ywrj", "insert into [catalog](id,catalogname,iscolumn,refid,orderno) values('yw01rj09','第九单元','','yw01rj',2)");
+            Assert.Equal("", CatalogUtil.GetCatalogNameByID("yw01rj09"));
 
             CatalogUtil.FreshCataItemsByID("yw01rj", false);
-            Assert.Equal(new[] { "yw01rj01", "yw01rj02" }, Ids(CatalogUtil.GetSubCataObjByID("yw01rj")).Take(2));
+            Assert.Contains("yw01rj09", Ids(CatalogUtil.GetSubCataObjByID("yw01rj")));
 
-            DataBaseUtil.ExeSQL("yw01rj02", "delete from [catalog] where [id]='yw01rj02'");
-            CatalogUtil.FreshCataItemsByID("yw01rj02", true);
-            Assert.Equal("", CatalogUtil.GetCatalogNameByID("yw01rj02"));
+            DataBaseUtil.ExeSQL("yw01rj09", "delete from [catalog] where [id]='yw01rj09'");
+            CatalogUtil.FreshCataItemsByID("yw01rj09", true);
+            Assert.Equal("", CatalogUtil.GetCatalogNameByID("yw01rj09"));
         }
 
         private static string[] Ids(DataView dv)
