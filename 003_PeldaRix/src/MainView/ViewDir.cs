@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using BaseView;
 using DBLib;
 using PeldaRix.FunctionCtl;
-using PeldaRix.Interface;
 using PeldaRix.MainEntity;
 using PeldaRix.MainView;
 using ZalteVia.View;
