@@ -52,6 +52,13 @@ namespace Tests.DBLib
             WritePicture(Path.Combine(src, "pkg", "ld", "yw01rj0302", "r310", "p1.png"), Color.SteelBlue);
             WritePicture(Path.Combine(src, "pkg", "ld", "yw01rj0302", "r310", "p2.png"), Color.Goldenrod);
             WriteSilence(Path.Combine(src, "pkg", "ld", "yw01rj0302", "r310", "s1.wav"), 2);
+            // The map of lesson type "8", and the packages of the lessons whose content is all in the
+            // database (#16): they are installed when their package is there.
+            WritePicture(Path.Combine(src, "pkg", "ld", "yw01rj0504", "r504", "map.png"), Color.SeaGreen);
+            foreach (string lesson in new[] { "yw01rj0102", "yw01rj0301", "yw01rj0602" })
+            {
+                Directory.CreateDirectory(Path.Combine(src, "pkg", "ld", lesson));
+            }
             foreach (string lesson in Directory.GetDirectories(Path.Combine(src, "pkg", "ld")))
             {
                 new FastZip().CreateZip(Path.Combine(pkg, "ld", Path.GetFileName(lesson) + ".data"), lesson, true, null);
@@ -66,6 +73,9 @@ namespace Tests.DBLib
                 Call(form, "SaveInstallInfo", Root);
             }
             Directory.Delete(pkg, true);
+            // The comprehensive package of the subject (key yw, the four blocks), registered only by
+            // the tests that show the blocks.
+            MakeDatabase(Path.Combine(sys, "yw.mdb"), Path.Combine(src, "subject.sql"), Path.Combine(src, "pkg", "yw.sql"));
         }
 
         internal static void MakeDatabase(string file, params string[] sqlFiles)
@@ -112,6 +122,7 @@ namespace Tests.DBLib
         /// </summary>
         private static void WritePicture(string file, Color color)
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
             using (Bitmap bmp = new Bitmap(320, 240))
             using (Graphics g = Graphics.FromImage(bmp))
             {

@@ -1,13 +1,10 @@
 using System;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using BaseView;
 using CefSharp.WinForms;
 using ChromeUC.UC;
-using ICSharpCode.SharpZipLib.Zip;
-using Tests.DBLib;
 using WordLearn;
 using Xunit;
 using ZKCC;
@@ -82,20 +79,12 @@ namespace Tests.PeldaRix
         [Fact]
         public void MapShowsItsImageOrItsPdf()
         {
-            // The map picture is made here rather than kept as a binary file: the lesson's package.
-            string data = Path.Combine(TestPackage.Root, "sys", "ywrj", "yw01rj0504.data");
-            using (ZipOutputStream zip = new ZipOutputStream(File.Create(data)))
-            using (Bitmap bmp = new Bitmap(40, 30))
-            {
-                zip.PutNextEntry(new ZipEntry("r504/map.png"));
-                bmp.Save(zip, ImageFormat.Png);
-            }
             FormMain main = ShellJobs.ShowMain();
             V_Screen v5 = (V_Screen)new FormMapFactory().CreateView("yw01rj0504");
             main.ShowView(v5);
             Pump(100);
             Assert.Equal("中国地形图", Field<Label>(v5, "lbtitle").Text);
-            Assert.Equal(new Size(40, 30), Field<PictureBox>(v5, "pbmap").Image.Size);
+            Assert.Equal(new Size(320, 240), Field<PictureBox>(v5, "pbmap").Image.Size);
             Close(v5);
 
             FormMap mapControl = (FormMap)new FormMapFactory().CreateView("yw01rj0505");
@@ -109,7 +98,6 @@ namespace Tests.PeldaRix
             Close(mapControl);
             Assert.Empty(main.Controls);
             main.Close();
-            File.Delete(data);
         }
 
         [Fact]

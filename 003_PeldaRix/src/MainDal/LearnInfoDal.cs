@@ -28,5 +28,18 @@ namespace PeldaRix.MainDal
             }
             return model;
         }
+
+        /// <summary>
+        /// 记下学科最近一次的学习：学到的栏目、位置（各级名称）、开始时间和时长；每个学科只留一条
+        /// </summary>
+        public void SaveLearnInfo(string catalogid, DateTime learntime, int seconds)
+        {
+            string sbj = catalogid.Substring(0, 2);
+            DataBaseUtil.ExeSQL(DBConfig.SysKey, "delete from LearnInfo where SubjectCode=?", new OleDbParameter[] { new OleDbParameter("@SubjectCode", sbj) });
+            DataBaseUtil.ExeSQL(DBConfig.SysKey, "insert into LearnInfo(SubjectCode,CatalogID,Position,LearnTime,TimesLong) values(?,?,?,?,?)",
+                new OleDbParameter[] { new OleDbParameter("@SubjectCode", sbj), new OleDbParameter("@CatalogID", catalogid),
+                    new OleDbParameter("@Position", CatalogUtil.GetFullNameByCatalogID(catalogid)), new OleDbParameter("@LearnTime", learntime),
+                    new OleDbParameter("@TimesLong", seconds / 60) });
+        }
     }
 }

@@ -82,11 +82,13 @@ namespace PeldaRix.MainView
         {
             if (flpmain.VerticalScroll.Visible)
             {
-                // Skips a wheel-up while the panel is already at the top.
+                // Skips a wheel-up while the panel is already at the top. A step goes the wheel's
+                // way and stops at the last position the scroll bar can reach.
                 if ((!(flpmain.VerticalScroll.Value == 0 && e.Delta > 0)) &&
                         (!(flpmain.VerticalScroll.Value == lastRightPanelVerticalScrollValue && e.Delta < 0)))
                 {
-                    flpmain.VerticalScroll.Value += 10;
+                    flpmain.VerticalScroll.Value = Math.Max(0, Math.Min(flpmain.VerticalScroll.Maximum - flpmain.VerticalScroll.LargeChange + 1,
+                        flpmain.VerticalScroll.Value - Math.Sign(e.Delta) * 10));
                     flpmain.Refresh();
                     flpmain.Invalidate();
                     flpmain.Update();
@@ -105,9 +107,9 @@ namespace PeldaRix.MainView
 
             blocklist = GetFirstBlockIDs(CatalogID);
             InitBlockName(CatalogID);
-            // Sorting puts the lowest installed block first. If no block is installed, the list is
-            // empty and this index throws ArgumentOutOfRangeException.
-            string blockid = blocklist[0];
+            // Sorting puts the lowest installed block first. If no block is installed, block 01 is
+            // asked for, which offers the editions dialog.
+            string blockid = blocklist.Count > 0 ? blocklist[0] : CatalogID.ToLower() + "01";
             InvockLable(blockid);
         }
 
@@ -837,11 +839,11 @@ namespace PeldaRix.MainView
             }
             else
             {
-                // All four images are reset first. The selected image is set only when a different
-                // block is chosen.
-                Restet4BG();
+                // The block already shown keeps its image. Otherwise all four images are reset and
+                // the chosen one is selected.
                 if (newid == nowclickedid)
                     return;
+                Restet4BG();
 
                 #region change clicked picture
                 switch (lb.Tag.ToString())

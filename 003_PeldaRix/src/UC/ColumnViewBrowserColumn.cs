@@ -156,6 +156,8 @@ namespace PeldaRix.UC
             if (_contentid == null || _contentid == "") return 0;
             int ss = 0;
             DateTime dt = DateTime.Now;
+            ss = (int)(dt - starttime).TotalSeconds;
+            new PeldaRix.MainDal.LearnInfoDal().SaveLearnInfo(ColumnID, starttime, ss);
             return ss;
         }
 

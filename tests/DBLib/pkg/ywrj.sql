@@ -103,3 +103,14 @@ insert into chineseword(id,word,showtype,content,answer) values
   ('w303', '春晓', 's', '春眠不觉晓，处处闻啼鸟。', '');
 insert into res_file(resid,filename) values ('r310', 'r310jchg.txt'), ('r310', 'p1.png'), ('r310', 'p2.png'),
   ('r310', 's1.wav');
+-- 003 PeldaRix（issue 16）：互动课堂的栏目界面由栏目的 restype 决定（ViewLesson）：1 讲练，2 章节测试，3 题目索引，4 跟读，
+-- 5 句词互译，其余为网页栏目。第六单元：题海 yw01rj0601（试卷 e22）和知识点训练 yw01rj0602（"9"，题库为 ID 末位减一的课程）
+update [catalog] set restype='1' where id='yw01rj020101';
+update [catalog] set restype='2' where id='yw01rj020102';
+update [catalog] set restype='3' where id='yw01rj020103';
+update [catalog] set restype='5' where id='yw01rj030201';
+insert into [catalog](id,catalogname,iscolumn,restype,refid,orderno,descript) values
+  ('yw01rj06', '第六单元', '', '', 'yw01rj', 6, ''),
+  ('yw01rj0601', '题海遨游', '4', '', 'yw01rj06', 1, ''),
+  ('yw01rj0602', '知识点训练', '9', '', 'yw01rj06', 2, '');
+insert into cata_res(cataid,resid,orderno) values ('yw01rj0601', 'e22', 1);
