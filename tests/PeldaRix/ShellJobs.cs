@@ -30,7 +30,7 @@ namespace Tests.PeldaRix
     /// and writes its files under Application.StartupPath. Each starts the update server stand-in
     /// with the packages it names, built from tests/PeldaRix/server.
     /// </summary>
-    public static class ShellJobs
+    public static partial class ShellJobs
     {
         private static readonly string Sys = Path.Combine(TestPackage.Root, "sys");
 

@@ -174,7 +174,8 @@ namespace PeldaRix.MainEntity
             if (!e.Cancelled)
             {
                 // The catalogue in memory is re-read here, on the UI thread that reads it too. An
-                // edition key refreshes its entry in block 01, or blocks 02-04 for the comprehensive package.
+                // edition key refreshes its entry in block 01, or blocks 02-04 for the comprehensive package;
+                // a lesson or book the items below it (its own row stays, as the tile showing it holds it).
                 if (id.Length < 4 || !char.IsDigit(id[2]))
                 {
                     foreach (string block in id.Length > 2 ? new[] { "01" + id.Substring(2) } : new[] { "02", "03", "04" })
@@ -184,7 +185,7 @@ namespace PeldaRix.MainEntity
                 }
                 else
                 {
-                    CatalogUtil.FreshCataItemsByID(id, true);
+                    CatalogUtil.FreshCataItemsByID(id, false);
                 }
             }
             if (OnFinish != null)

@@ -107,10 +107,12 @@ namespace PeldaRix.MainView
 
             blocklist = GetFirstBlockIDs(CatalogID);
             InitBlockName(CatalogID);
-            // Sorting puts the lowest installed block first. If no block is installed, block 01 is
-            // asked for, which offers the editions dialog.
-            string blockid = blocklist.Count > 0 ? blocklist[0] : CatalogID.ToLower() + "01";
-            InvockLable(blockid);
+            // Sorting puts the lowest installed block first. With no block installed none opens, and
+            // a click on a block offers the editions dialog.
+            if (blocklist.Count > 0)
+            {
+                InvockLable(blocklist[0]);
+            }
         }
 
         /// <summary>
