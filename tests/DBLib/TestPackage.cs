@@ -55,7 +55,7 @@ namespace Tests.DBLib
             // The map of lesson type "8", and the packages of the lessons whose content is all in the
             // database (#16): they are installed when their package is there.
             WritePicture(Path.Combine(src, "pkg", "ld", "yw01rj0504", "r504", "map.png"), Color.SeaGreen);
-            foreach (string lesson in new[] { "yw01rj0102", "yw01rj0301", "yw01rj0602" })
+            foreach (string lesson in new[] { "yw01rj0102", "yw01rj0301", "yw01rj0601", "yw01rj0602" })
             {
                 Directory.CreateDirectory(Path.Combine(src, "pkg", "ld", lesson));
             }
