@@ -24,7 +24,7 @@ namespace Tests.QuestionMain
             return (T)typeof(FormJLBase).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        private static FormMain ShowMain()
+        internal static FormMain ShowMain()
         {
             F_Context.SizeMode = ESizeMode.Size1600;
             FormMain main = new FormMain();
@@ -42,7 +42,7 @@ namespace Tests.QuestionMain
             return Field<string>(wrapper.Controls[0], "content");
         }
 
-        private static IEnumerable<Control> All(Control c)
+        internal static IEnumerable<Control> All(Control c)
         {
             foreach (Control child in c.Controls)
             {
@@ -98,7 +98,7 @@ namespace Tests.QuestionMain
             main.Close();
         }
 
-        private static IEnumerable<TreeNode> All(TreeNode node)
+        internal static IEnumerable<TreeNode> All(TreeNode node)
         {
             yield return node;
             foreach (TreeNode child in node.Nodes)

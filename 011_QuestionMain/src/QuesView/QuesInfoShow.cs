@@ -18,13 +18,23 @@ namespace QuestionMain.QuesView {
             set { _isDo = value; }
         }
         public QuestionModel Exam {
-            get { return _exam; }
+            get
+            {
+                getAnswer();
+                return _exam;
+            }
             set { _exam = value; }
         }
         public QuesInfoShow() {
             InitializeComponent();
         }
         private void getAnswer() {
+            if (_exam == null)
+            {
+                return;
+            }
+            // The answer control writes the learner's answer and its score into the model.
+            _exam = ((QuesAnswer)panelInfo.Controls["Answer"]).Exam;
         }
 
         /// <summary>

@@ -331,11 +331,10 @@ namespace QuestionMain.QuesView
                 if (totalPoint > 9999)
                 {
                     MessageBoxForm.Show("你的得分已超出可以显示的最大值，继续答题已经不能得到积分了！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    // Past the 9999 cap the argument is negative, and AddPoint only refreshes the
-                    // label for positive values, so the display freezes. Example: total 9995 plus
-                    // a 10-point question gives 10005, and the call passes 9999 - 10005 - 10 =
-                    // -16.
-                    AddPoint(9999 - totalPoint - _exam.Point);
+                    // Only what was left under the cap is added, and the total stays at 9999.
+                    int left = 9999 - (totalPoint - _exam.Point);
+                    totalPoint = 9999;
+                    AddPoint(left);
                 }
                 else
                 {

@@ -298,7 +298,7 @@ namespace QuestionMain.QuesView
             btnNext.Enabled = true;
             TimerDoing.Enabled = false;
             // The exam is read back from the display control before saving, so the record stores
-            // what that control holds after the student has answered.
+            // the answer and score that its answer control holds.
             _exam = quesInfoShow1.Exam;
             //将数据更新到本地数据库 
             QuesDal.UpDateDoExamRecord(_exam, _examid, "", _columnID, F_Context.IsLogin);
@@ -336,8 +336,10 @@ namespace QuestionMain.QuesView
                 if (totalPoint > 9999)
                 {
                     MessageBoxForm.Show("你的得分已超出可以显示的最大值，继续答题已经不能得到积分了！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    // The amount passed here is 9999 - totalPoint - _exam.Point.
-                    AddPoint(9999 - totalPoint - _exam.Point);
+                    // Only what was left under the cap is added, and the total stays at 9999.
+                    int left = 9999 - (totalPoint - _exam.Point);
+                    totalPoint = 9999;
+                    AddPoint(left);
                 }
                 else
                 {

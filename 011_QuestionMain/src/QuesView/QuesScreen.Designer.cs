@@ -71,7 +71,6 @@ namespace QuestionMain.QuesView
             this.InfotreeView.Size = new System.Drawing.Size(501, 423);
             this.InfotreeView.TabIndex = 12;
             this.InfotreeView.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.InfotreeView_AfterCheck);
-            this.InfotreeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.InfotreeView_AfterCheck);
             // 
             // lblSubjectTitle
             // 

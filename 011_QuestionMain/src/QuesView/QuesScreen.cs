@@ -101,8 +101,6 @@ namespace QuestionMain.QuesView
                 }
                 else
                 {
-                    // The search only covers the subtree of the first top-level node. A parent
-                    // outside it is not found and returns null.
                     parentNode = getNodeByID(tm.Pid);
                     parentNode.Nodes.Add(tNode);
                     tpid = tm.Pid;
@@ -142,7 +140,16 @@ namespace QuestionMain.QuesView
         /// </summary>
         private TreeNode getNodeByID(string id)
         {
-            return GetNodeID(id, InfotreeView.Nodes[0]);
+            TreeNode tn = null;
+            foreach (TreeNode root in InfotreeView.Nodes)
+            {
+                tn = GetNodeID(id, root);
+                if (tn != null)
+                {
+                    break;
+                }
+            }
+            return tn;
         }
         private TreeNode GetNodeID(string id, TreeNode Nds)
         {

@@ -85,7 +85,8 @@ namespace QuestionMain.QuesView
                 return;
             }
             THID = QuestionMain.QuesDAL.QuesDal.GetTHCataID(_columid);
-            string name = QuestionMain.QuesDAL.QuesDal.getCourNameByColumID(_subject)["CatalogName"].ToString();
+            // The subject row lies in the comprehensive database, which may not be installed.
+            string name = DBLib.CatalogUtil.GetCatalogNameByID(_subject);
 
             this.lblSubjectTitle.Text = name + "知识点";
             this.lblTitle.Text = QuestionMain.QuesDAL.QuesDal.getCourNameByColumID(_columid)["CatalogName"].ToString();
@@ -123,8 +124,6 @@ namespace QuestionMain.QuesView
                 }
                 else
                 {
-                    // getNodeByID searches only under the first root, so every parent here must
-                    // sit in that subtree.
                     firstNode = getNodeByID(info.Pid);
                     firstNode.Nodes.Add(node);
                     pid = info.Pid;
@@ -169,8 +168,15 @@ namespace QuestionMain.QuesView
         //递归得到树的某个节点
         TreeNode getNodeByID(string id)
         {
-            // This throws if the tree has no root yet.
-            return GetNodeID(id, InfotreeView.Nodes[0]);
+            // Every root is searched, since the tree may have several.
+            TreeNode re = null;
+            foreach (TreeNode root in InfotreeView.Nodes)
+            {
+                re = GetNodeID(id, root);
+                if (re != null)
+                    break;
+            }
+            return re;
         }
 
         TreeNode GetNodeID(string id, TreeNode Nds)
@@ -478,7 +484,6 @@ namespace QuestionMain.QuesView
             this.InfotreeView.Size = new System.Drawing.Size(636, 542);
             this.InfotreeView.TabIndex = 12;
             this.InfotreeView.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.InfotreeView_AfterCheck);
-            this.InfotreeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.InfotreeView_AfterCheck);
             // 
             // lblSubjectTitle
             // 
