@@ -2,6 +2,7 @@
 // cannot run here. Only what 011 PrintUI calls: a "document" opened from an HTML file keeps its
 // text, and SaveAs writes that text as RTF.
 using System.IO;
+using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -56,8 +57,7 @@ namespace Microsoft.Office.Interop.Word
             string html = File.ReadAllText((string)FileName);
             html = Regex.Replace(html, @"<(br|/p|/div|/tr|/h\d)[^>]*>", "\n", RegexOptions.IgnoreCase);
             html = Regex.Replace(html, @"<(script|style)[^>]*>.*?</\1>", "", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-            string text = Regex.Replace(html, "<[^>]*>", "");
-            text = text.Replace("&nbsp;", " ").Replace("&lt;", "<").Replace("&gt;", ">").Replace("&quot;", "\"").Replace("&amp;", "&");
+            string text = WebUtility.HtmlDecode(Regex.Replace(html, "<[^>]*>", ""));
             return new DocumentClass(text.Trim());
         }
     }

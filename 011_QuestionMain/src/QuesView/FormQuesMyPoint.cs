@@ -126,16 +126,18 @@ namespace QuestionMain.QuesView
         /// Reports to the caller whether the marked work counts as passed. With an exam id, a
         /// confirmed submit always reports true. Without one, only a single question passes: a
         /// plain question needs Point and RealPoint both 1, a question with sub-questions needs
-        /// every sub-question marked 1. Anything else reports false. The form closes in every
-        /// branch, including when the confirm box is cancelled.
+        /// every sub-question marked 1. Anything else reports false. The form then closes; a
+        /// cancelled confirm leaves it open.
         /// </summary>
         private void lblSubmit_Click(object sender, EventArgs e)
         {
-            // A cancelled confirm falls through to the single-question check below rather than
-            // leaving the form open. OnComitDafen has no null check, so a caller must subscribe
-            // before Submit is clicked.
-            if (_examid.Length > 0 && BaseView.MessageBoxForm.Show("确定要提交自己打的分数吗？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+            // OnComitDafen has no null check, so a caller must subscribe before Submit is clicked.
+            if (_examid.Length > 0)
             {
+                if (BaseView.MessageBoxForm.Show("确定要提交自己打的分数吗？", "系统提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+                {
+                    return;
+                }
                 OnComitDafen(InitItems, true);
             }
             else

@@ -73,7 +73,6 @@ insert into [catalog](id,catalogname,iscolumn,restype,refid,orderno,descript) va
   ('yw01rj020104', '自我检测', '', '', 'yw01rj0201', 4, ''),
   ('yw01rj020105', '易错辨析', '', '', 'yw01rj0201', 5, '');
 insert into cata_res(cataid,resid,orderno) values ('yw01rj0202', 'e23', 1), ('yw01rj020104', 'e24', 1), ('yw01rj020105', 'e25', 1);
-insert into res_file(resid,filename) values ('qyw2009', 'qyw2009.content'), ('qyw2009', 'qyw2009.result'), ('qyw2009', 'qyw2009.parser');
 insert into Question(ID,PID,Resource,Difficulty,DoTime,SubType,Sort,PlumplyJudge,BlankCount,SubOwner,Notice,OtherInfo,
   SubjectName,RefID,ShowType,[Section],TotalCount,pase1,OrderNo,WrongTimes,TotalTimes,isChoosed,RandomNum,IsImport) values
   ('qyw2005', '', '', '容易', 60, '单选题', '基础题', '是', 4, '0', '', '', '语文', '', '1', '', 0, '', 1, 0, 0, '0', 21, ''),
