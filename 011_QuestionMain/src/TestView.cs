@@ -149,8 +149,14 @@ namespace QuestionMain
             }
             else if (view != null)
             {
-                // Column views open at the top left and leave this view's button column free;
-                // its 关闭 closes them.
+                // Column views open at the top left and leave this view's button column free; its
+                // 关闭 closes them. One made to fill its host (the shell's lesson view) fills the
+                // space beside the button column.
+                if (view.Dock == DockStyle.Fill)
+                {
+                    view.Dock = DockStyle.None;
+                    view.Size = new Size(Width - pnButtons.Width, Height);
+                }
                 nowview = view;
                 F_Context.FormRoot.ShowView(view, ContentAlignment.TopLeft);
             }

@@ -12,6 +12,7 @@ using QuestionMain.QuesModel;
 using QuestionMain.QuesPaper;
 using QuestionMain.QuesView;
 using UtilControl.Page;
+using UtilControl.RichTextBoxShow;
 using Xunit;
 using static Tests.QuestionMain.QuestionMainTests;
 using static Tests.Recorder.SoundTests;
@@ -142,6 +143,33 @@ namespace Tests.QuestionMain
             Click(Field<Control>(review, "btnClose"));
             Assert.Equal("60", grid.Rows[0].Cells[2].Value);
             Assert.NotEqual("60", before);
+            main.Close();
+        }
+
+        [Fact]
+        public void ReviewOfAnRtfQuestionKeepsTheSharedZoomAndZoomsTheAnswer()
+        {
+            FormMain main = ShowMain();
+            FieldInfo shared = typeof(global::QuestionMain.QuesDAL.QuestionUtil).GetField("RTFZOOM", BindingFlags.NonPublic | BindingFlags.Static);
+            float zoom = (float)shared.GetValue(null);
+            QuesPaperList1600 list = new QuesPaperList1600();
+            list.ColumnID = "yw01rj020105";
+            main.ShowScreen(list);
+            Pump(100);
+            typeof(QuesPaperList1600).GetMethod("GridViewList_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(list, new object[] { null, new DataGridViewCellEventArgs(0, 0) });
+
+            // The stem shows at its own zoom, the analysis below the answer at the shared one; the
+            // zoom control then zooms both.
+            FormQuesAnsNext review = main.Controls.OfType<FormQuesAnsNext>().Single();
+            PaperSizeAnswer shown = All(review).OfType<PaperSizeAnswer>().Single();
+            RTFShow answer = All(All(shown).OfType<ShowQuesAnswer>().Single()).OfType<RTFShow>().First();
+            Assert.StartsWith("错解：", answer.Text);
+            Assert.Equal(zoom, answer.ZoomFactor);
+            Assert.Equal(zoom, (float)shared.GetValue(null));
+            Click(All(shown).OfType<Label>().First(l => l.Name == "lblUp"));
+            Assert.NotEqual(zoom, answer.ZoomFactor);
+            Assert.Equal(All(shown).OfType<QuesContent>().Single().rtb.ZoomFactor, answer.ZoomFactor);
             main.Close();
         }
 

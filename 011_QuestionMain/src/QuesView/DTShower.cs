@@ -478,7 +478,7 @@ namespace QuestionMain.QuesView
             showoptionbtn(false);
             lblDA.Tag = lblJie.Tag = lblJQ.Tag = "0";
             lblDA.Image = lblJie.Image = lblJQ.Image = Properties.Resources.按钮正常;
-            lblDA.ForeColor = Color.Black;
+            lblDA.ForeColor = lblJie.ForeColor = lblJQ.ForeColor = Color.Black;
             pnresult.Visible = false;
             lbhr.Visible = false;
         }
@@ -574,11 +574,12 @@ namespace QuestionMain.QuesView
         private void btnKill_Click(object sender, EventArgs e)
         {
 
-            // 现在题目技巧
-            string SkillInfo = nowmodel.Skill;
+            // 现在题目技巧：显示小题时是小题的
+            QuestionModel model = isshhowingcomplex ? nowsubmodel : nowmodel;
+            string SkillInfo = model.Skill;
             FormShowSkill form = new FormShowSkill();
             // For a ShowType other than "1" to "3", State is left unset on the popup.
-            switch (nowmodel.ShowType)
+            switch (model.ShowType)
             {
                 case "1":
                     form.State = "txt";

@@ -514,9 +514,7 @@ namespace QuestionMain.QuesView
 
             this.lblDA.Tag = this.lblJie.Tag = this.lblJQ.Tag = "0";
             this.lblDA.Image = this.lblJie.Image = this.lblJQ.Image = Resources.按钮正常;
-            // Only the answer label's colour is reset here. The other two keep whatever ForeColor
-            // they had.
-            lblDA.ForeColor = Color.Black;
+            lblDA.ForeColor = lblJie.ForeColor = lblJQ.ForeColor = Color.Black;
 
             this.pnresult.Visible = false;
             this.lbhr.Visible = false;
@@ -617,13 +615,13 @@ namespace QuestionMain.QuesView
         /// </summary>
         private void btnKill_Click(object sender, EventArgs e)
         {
-            // The popup always uses the parent question's Skill and ShowType, even when a
-            // sub-question is selected and enabled the button.
-            string str = nowmodel.Skill;
+            // A sub-question on show enabled the button with its own skill.
+            QuestionModel model = isshhowingcomplex ? nowsubmodel : nowmodel;
+            string str = model.Skill;
             //使用定制的杀手锏窗体  
             FormShowSkill fss = new FormShowSkill();
 
-            switch (nowmodel.ShowType)
+            switch (model.ShowType)
             {
                 case "1":
                     fss.State = "txt";

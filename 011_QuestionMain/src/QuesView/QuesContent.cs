@@ -132,10 +132,8 @@ namespace QuestionMain.QuesView
                         rtb.Width = this.Width - 24;  //v2.9
                         Controls.Add(rtb);
                         rtb.Rtf = _exam.Content;
-                        // RTFZOOM is a shared QuestionUtil value, so setting it here affects every
-                        // reader of it.
-                        QuestionUtil.RTFZOOM = 1.2f;
-                        rtb.ZoomFactor = QuestionUtil.RTFZOOM;   //改变显示比例  v3.1
+                        // The stem has its own zoom; the shared QuestionUtil.RTFZOOM is left alone.
+                        rtb.ZoomFactor = 1.2f;   //改变显示比例  v3.1
                     }
                     else if (_exam.ShowType.Equals("3"))
                     {

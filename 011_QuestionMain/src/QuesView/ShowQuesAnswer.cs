@@ -830,11 +830,9 @@ namespace QuestionMain.QuesView
         /// <param name="zoomValue"></param>
         public void SetRTFZoomFactor(float zoomValue)
         {
-            // Only direct children whose runtime type name is exactly "RichTextBoxShow.RTFShow"
-            // are zoomed.
             foreach (Control control in this.fillPanel.Controls)
             {
-                if (control.GetType().ToString() == "RichTextBoxShow.RTFShow")
+                if (control is RTFShow)
                 {
                     ((RTFShow)control).ZoomFactor = zoomValue;
                 }

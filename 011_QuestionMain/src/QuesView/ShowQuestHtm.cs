@@ -545,7 +545,7 @@ namespace QuestionMain.QuesView
         {
             foreach (Control ctrl in fillPanel.Controls)
             {
-                if (ctrl.GetType().ToString() == "RichTextBoxShow.RTFShow")
+                if (ctrl is UtilControl.RichTextBoxShow.RTFShow)
                 {
                     (ctrl as UtilControl.RichTextBoxShow.RTFShow).ZoomFactor = zoomValue;
                 }

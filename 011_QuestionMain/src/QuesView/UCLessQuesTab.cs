@@ -28,13 +28,13 @@ namespace QuestionMain.QuesView
         }
 
         /// <summary>
-        /// 做完试卷后刷新它的封面
+        /// 做完试卷后刷新它的封面（查看结果时没有试卷ID，不刷新）
         /// </summary>
         public void RefreshForm(string examid)
         {
             foreach (TabPage page in tabExams.TabPages)
             {
-                if (examid.Equals(page.Tag))
+                if (page.Tag.Equals(examid))
                 {
                     (page.Controls[0] as ExamResultCover).RefreshForm(examid);
                 }
