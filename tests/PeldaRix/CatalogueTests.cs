@@ -160,7 +160,7 @@ namespace Tests.PeldaRix
                 ClickCover(dir);
                 FlowLayoutPanel crumbs = Field<FlowLayoutPanel>(dir, "flpPosition");
                 Assert.Equal(new[] { ">>吃透教材", ">>人教版必修一" }, Texts(crumbs));
-                Assert.Equal(new[] { "第一单元", "第二单元", "第三单元", "第四单元", "第五单元", "第六单元" },
+                Assert.Equal(new[] { "第一单元", "第二单元", "第三单元", "第四单元", "第五单元" },
                     Field<FlowLayoutPanel>(dir, "flpmain").Controls.Cast<Control>().Select(s => Field<Label>(s, "lbtitle").Text));
                 Assert.Equal(new[] { "荷塘月色", "词语积累", "课外书库", "中国地形图", "中国地形图（PDF）", "荷塘月色（网页）" },
                     Tiles(dir).Where(t => Id(t).StartsWith("yw01rj05")).Select(t => Field<Label>(t, "lbtitle").Text));
@@ -225,7 +225,7 @@ namespace Tests.PeldaRix
                 ClickCover(dir);
                 foreach (string[] lesson in new[] { new[] { "yw01rj0506", "ViewLesson" }, new[] { "yw01rj0502", "GlobleLearn" },
                     new[] { "yw01rj0102", "QuesPaperList1600" }, new[] { "yw01rj0301", "FormCWordMain" }, new[] { "yw01rj0103", "FormReread" },
-                    new[] { "yw01rj0504", "FormMap" }, new[] { "yw01rj0505", "FormMap" }, new[] { "yw01rj0602", "QuesScreen" },
+                    new[] { "yw01rj0504", "FormMap" }, new[] { "yw01rj0505", "FormMap" }, new[] { "yw01rj0203", "QuesScreen" },
                     new[] { "yw01rj0401", "Screen_LessonList" } })
                 {
                     Assert.Empty(Open(dir, lesson[0]));
@@ -273,7 +273,7 @@ namespace Tests.PeldaRix
             FormMain main = ShowMain();
             ViewDir dir = OpenCatalogue(main);
             ClickCover(dir);
-            foreach (string[] lesson in new[] { new[] { "yw01rj0201", "FormJLForYW", "FormBOKTest", "FormLessQues" },
+            foreach (string[] lesson in new[] { new[] { "yw01rj0201", "FormJLForYW", "FormBOKTest", "FormLessQues", "FormLessQues", "FormLessQues" },
                 new[] { "yw01rj0101", "FormFollowRead", "FormFollowRead" }, new[] { "yw01rj0302", "JCMain" }, new[] { "yw01rj0506", "ColumnViewBrowserColumn" } })
             {
                 Assert.Empty(Open(dir, lesson[0]));
