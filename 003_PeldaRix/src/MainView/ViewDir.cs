@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using BaseView;
 using DBLib;
 using PeldaRix.FunctionCtl;
-using PeldaRix.Interface;
 using PeldaRix.MainEntity;
 using PeldaRix.MainView;
 using ZalteVia.View;
@@ -83,11 +82,13 @@ namespace PeldaRix.MainView
         {
             if (flpmain.VerticalScroll.Visible)
             {
-                // Skips a wheel-up while the panel is already at the top.
+                // Skips a wheel-up while the panel is already at the top. A step goes the wheel's
+                // way and stops at the last position the scroll bar can reach.
                 if ((!(flpmain.VerticalScroll.Value == 0 && e.Delta > 0)) &&
                         (!(flpmain.VerticalScroll.Value == lastRightPanelVerticalScrollValue && e.Delta < 0)))
                 {
-                    flpmain.VerticalScroll.Value += 10;
+                    flpmain.VerticalScroll.Value = Math.Max(0, Math.Min(flpmain.VerticalScroll.Maximum - flpmain.VerticalScroll.LargeChange + 1,
+                        flpmain.VerticalScroll.Value - Math.Sign(e.Delta) * 10));
                     flpmain.Refresh();
                     flpmain.Invalidate();
                     flpmain.Update();
@@ -106,10 +107,12 @@ namespace PeldaRix.MainView
 
             blocklist = GetFirstBlockIDs(CatalogID);
             InitBlockName(CatalogID);
-            // Sorting puts the lowest installed block first. If no block is installed, the list is
-            // empty and this index throws ArgumentOutOfRangeException.
-            string blockid = blocklist[0];
-            InvockLable(blockid);
+            // Sorting puts the lowest installed block first. With no block installed none opens, and
+            // a click on a block offers the editions dialog.
+            if (blocklist.Count > 0)
+            {
+                InvockLable(blocklist[0]);
+            }
         }
 
         /// <summary>
@@ -838,11 +841,11 @@ namespace PeldaRix.MainView
             }
             else
             {
-                // All four images are reset first. The selected image is set only when a different
-                // block is chosen.
-                Restet4BG();
+                // The block already shown keeps its image. Otherwise all four images are reset and
+                // the chosen one is selected.
                 if (newid == nowclickedid)
                     return;
+                Restet4BG();
 
                 #region change clicked picture
                 switch (lb.Tag.ToString())

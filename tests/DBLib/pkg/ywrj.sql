@@ -158,3 +158,9 @@ insert into InfoTree(ID,PID,TreeName,OrderNo,showtype,isshowinzx,isshowinth,stat
   ('yw2002', '', '文言文阅读', 2, '1', '1', '1', '0'),
   ('yw200201', 'yw2002', '实词虚词', 1, '1', '1', '1', '0');
 insert into InfoPoint(questid,infopoint) values ('qyw2005', 'yw200101'), ('qyw2006', 'yw200201'), ('qyw2007', 'yw200201');
+-- 003 PeldaRix（issue 16）：互动课堂的栏目界面由栏目的 restype 决定（ViewLesson）：1 讲练，2 章节测试，3 题目索引，4 跟读，
+-- 5 句词互译，其余为网页栏目
+update [catalog] set restype='1' where id='yw01rj020101';
+update [catalog] set restype='2' where id='yw01rj020102';
+update [catalog] set restype='3' where id in ('yw01rj020103', 'yw01rj020104', 'yw01rj020105');
+update [catalog] set restype='5' where id='yw01rj030201';
