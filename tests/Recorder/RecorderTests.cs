@@ -51,6 +51,20 @@ namespace Tests.Recorder
                 .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
         }
 
+        /// <summary>
+        /// Presses and releases the left button in the middle of a cell, as Mono's grid gets a
+        /// user's mouse click (it raises CellClick, and CellContentClick only over the content).
+        /// </summary>
+        private static void MouseClickCell(DataGridView grid, string column, int row)
+        {
+            System.Drawing.Rectangle r = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            foreach (string evt in new[] { "OnMouseDown", "OnMouseUp" })
+            {
+                typeof(DataGridView).GetMethod(evt, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { e });
+            }
+        }
+
         private static string[] Column(DataGridView grid, string column)
         {
             return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value.ToString()).ToArray();
@@ -221,13 +235,13 @@ namespace Tests.Recorder
             {
                 All(dialog).OfType<ComboBox>().First(c => c.Text == recname).Text = export;
                 All(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
-            }, () => ClickCell(sounds, "CellContentClick", "c_outFile", 0)));
+            }, () => MouseClickCell(sounds, "c_outFile", 0)));
             Assert.Equal(new[] { "导出成功！" }, shown);
             Assert.Equal(File.ReadAllBytes(Path.Combine(RecDir, recname)), File.ReadAllBytes(export));
             File.Delete(export);
 
             // 播放 closes the list and plays the take on the read-along's playback button.
-            ClickCell(sounds, "CellContentClick", "col_Snd", 0);
+            MouseClickCell(sounds, "col_Snd", 0);
             Sounds.Media back = Field<Sounds.Media>(uc, "mediaRec");
             Assert.Same(reader, main.Controls[0]);
             Assert.Equal("playing", back.Statu);
@@ -237,7 +251,7 @@ namespace Tests.Recorder
             Click(Field<ImageButton>(uc, "lblbtnMyRec"));
             list = (SoundList)main.Controls[0];
             sounds = Field<DataGridView>(list, "dataGridView1");
-            Answering("是", () => ClickCell(sounds, "CellContentClick", "c_delete", 0));
+            Answering("是", () => MouseClickCell(sounds, "c_delete", 0));
             Assert.Equal(0, sounds.Rows.Count);
             Assert.Empty(FormFollowReadDB.GetSoundList("yw01rj0103", "r101"));
             Assert.False(File.Exists(Path.Combine(RecDir, recname)));
