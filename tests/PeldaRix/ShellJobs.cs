@@ -35,11 +35,11 @@ namespace Tests.PeldaRix
         private static readonly string Sys = Path.Combine(TestPackage.Root, "sys");
 
         /// <summary>
-        /// Runs a job of this class in a process started from bin/tests and fails with its output.
+        /// Runs a job of this class (or of jobs) in a process started from bin/tests and fails with its output.
         /// </summary>
-        internal static void InBin(string job)
+        internal static void InBin(string job, Type jobs = null)
         {
-            ProcessStartInfo psi = new ProcessStartInfo("mono", "InBin.exe " + typeof(ShellJobs).FullName + " " + job);
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "InBin.exe " + (jobs ?? typeof(ShellJobs)).FullName + " " + job);
             psi.WorkingDirectory = TestPackage.Root;
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;

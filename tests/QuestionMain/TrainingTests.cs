@@ -9,6 +9,7 @@ using QuestionMain.QuesDAL;
 using QuestionMain.QuesModel;
 using QuestionMain.QuesView;
 using Xunit;
+using Tests.PeldaRix;
 using static Tests.QuestionMain.QuestionMainTests;
 using static Tests.Recorder.SoundTests;
 
@@ -111,6 +112,36 @@ namespace Tests.QuestionMain
 
             Answering(null, () => Click(Field<Control>(respond, "btnClose")));
             Assert.Empty(main.Controls.OfType<QuesRespond1600>());
+            main.Close();
+        }
+
+        /// <summary>
+        /// Moving the mouse onto 提交 plays its sound on another thread. Run in a process of its
+        /// own: an exception there ends the program, while the test host only swallows it.
+        /// </summary>
+        [Fact]
+        public void HoveringSubmitKeepsTheProgramRunning()
+        {
+            ShellJobs.InBin(nameof(HoverOverSubmitInBothSizes), typeof(TrainingTests));
+        }
+
+        public static void HoverOverSubmitInBothSizes()
+        {
+            FormMain main = ShowMain();
+            foreach (ESizeMode size in new[] { ESizeMode.Size1600, ESizeMode.Size1024 })
+            {
+                F_Context.SizeMode = size;
+                V_Screen screen = (V_Screen)new QuesBPFactory().CreateView("yw01rj0203");
+                main.ShowScreen(screen);
+                Pump(100);
+                Node(Field<TreeView>(screen, "InfotreeView"), "字音字形").Checked = true;
+                Click(Field<Control>(screen, "bntSubmit"));
+                Control respond = main.Controls.Cast<Control>().Single(c => c is QuesRespond1600 || c is QuesRespond);
+                typeof(Control).GetMethod("OnMouseEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(Field<Control>(respond, "lblSubmit"), new object[] { EventArgs.Empty });
+                Pump(300);
+                Answering(null, () => Click(Field<Control>(respond, "btnClose")));
+            }
             main.Close();
         }
 

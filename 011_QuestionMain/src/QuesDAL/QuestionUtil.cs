@@ -330,13 +330,14 @@ namespace QuestionMain.QuesDAL
         }
 
         /// <summary>
-        /// SoundPlayer plays WAV data only. Play returns at once, so the stream must stay readable
-        /// while it loads.
+        /// SoundPlayer plays WAV data only. The sound is loaded before Play returns at once, so the
+        /// caller may close the stream right after.
         /// </summary>
         internal static void PlaySound(System.IO.UnmanagedMemoryStream stm)
         {
             System.Media.SoundPlayer sndply = new System.Media.SoundPlayer();
             sndply.Stream = stm;
+            sndply.Load();
             sndply.Play();
         }
 
