@@ -35,7 +35,7 @@ namespace Tests.PeldaRix
         private static readonly string Sys = Path.Combine(TestPackage.Root, "sys");
 
         /// <summary>
-        /// Runs a job of this class (or of jobs) in a process started from bin/tests and fails with its output.
+        /// Runs a job of this class, or of the class jobs, in a process started from bin/tests and fails with its output.
         /// </summary>
         internal static void InBin(string job, Type jobs = null)
         {

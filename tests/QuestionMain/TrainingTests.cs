@@ -8,8 +8,8 @@ using QuestionMain;
 using QuestionMain.QuesDAL;
 using QuestionMain.QuesModel;
 using QuestionMain.QuesView;
-using Xunit;
 using Tests.PeldaRix;
+using Xunit;
 using static Tests.QuestionMain.QuestionMainTests;
 using static Tests.Recorder.SoundTests;
 

@@ -330,7 +330,7 @@ namespace QuestionMain.QuesDAL
         }
 
         /// <summary>
-        /// SoundPlayer plays WAV data only. The sound is loaded before Play returns at once, so the
+        /// SoundPlayer plays WAV data only. Play returns at once; the sound is loaded first, so the
         /// caller may close the stream right after.
         /// </summary>
         internal static void PlaySound(System.IO.UnmanagedMemoryStream stm)
