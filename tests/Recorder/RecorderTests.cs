@@ -213,22 +213,25 @@ namespace Tests.Recorder
             Assert.Equal(4, Field<ShowMarkText>(uc, "mShowMark").startTime.Length);
             Assert.EndsWith("r101.wav", Field<Sounds.Media>(uc, "media1").FileName);
 
-            // Record about a second and stop: one recording row, its WAV under Recorder.
-            Click(Field<Label>(Field<Sounds.Recorder>(uc, "recorder1"), "lblStart"));
-            Pump(1100);
-            Click(Field<Label>(Field<Sounds.Stop>(uc, "stopRec"), "lblStop"));
+            // Record about a second and stop, twice: two recording rows, their WAVs under Recorder.
+            for (int i = 0; i < 2; i++)
+            {
+                Click(Field<Label>(Field<Sounds.Recorder>(uc, "recorder1"), "lblStart"));
+                Pump(1100);
+                Click(Field<Label>(Field<Sounds.Stop>(uc, "stopRec"), "lblStop"));
+            }
             DataView takes = FormFollowReadDB.GetSoundList("yw01rj0103", "r101");
-            Assert.Single(takes);
+            Assert.Equal(2, takes.Count);
             Assert.Equal(1, takes[0]["length"]);
-            string recname = takes[0]["recname"].ToString();
+            string recname = takes[0]["recname"].ToString(), last = takes[1]["recname"].ToString();
             Assert.True(File.Exists(Path.Combine(RecDir, recname)));
 
-            // 我的录音 lists it; export it through the save dialog.
+            // 我的录音 lists them; export the first through the save dialog.
             Click(Field<ImageButton>(uc, "lblbtnMyRec"));
             SoundList list = (SoundList)main.Controls[0];
             PointAtRecDir(list);
             DataGridView sounds = Field<DataGridView>(list, "dataGridView1");
-            Assert.Equal(recname, ((ModelSound)sounds.Rows[0].DataBoundItem).Recname);
+            Assert.Equal(new[] { recname, last }, sounds.Rows.Cast<DataGridViewRow>().Select(r => ((ModelSound)r.DataBoundItem).Recname));
             string export = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".wav");
             // Mono's save dialog: type the path into the file name box and press Save.
             List<string> shown = Answering(null, () => WhenShown(f => f.Text == "Save As", dialog =>
@@ -239,6 +242,11 @@ namespace Tests.Recorder
             Assert.Equal(new[] { "导出成功！" }, shown);
             Assert.Equal(File.ReadAllBytes(Path.Combine(RecDir, recname)), File.ReadAllBytes(export));
             File.Delete(export);
+
+            // 删除 on the last row, answered 是: only that take goes, and the other stays playable.
+            Assert.Equal(new[] { "你确定删除此记录吗？" }, Answering("是", () => MouseClickCell(sounds, "c_delete", 1)));
+            Assert.Equal(new[] { "1" }, Column(sounds, "c_id"));
+            Assert.False(File.Exists(Path.Combine(RecDir, last)));
 
             // 播放 closes the list and plays the take on the read-along's playback button.
             MouseClickCell(sounds, "col_Snd", 0);

@@ -68,7 +68,7 @@ namespace Recorder
                     return;
                 }
                 dvAllRec = FormFollowReadDB.GetSoundList(catalogID, contentID);
-                lst.Clear();
+                lst = new List<ModelSound>();
                 int index = 1;
                 if (dvAllRec.Count > 0)
                 {
@@ -96,8 +96,9 @@ namespace Recorder
 
                     }
                 }
-                // Rebinding the same list instance does not refresh the grid, so the source is
-                // cleared first.
+                // A new list instance is bound each time: the grid's binding context keeps the
+                // position of a list it has bound, and after a delete that position would be past
+                // the end of the same, shorter list.
                 this.dataGridView1.DataSource = null;
                 this.dataGridView1.DataSource = lst;
             }
