@@ -48,10 +48,18 @@ namespace Tests.PeldaRix
             Directory.CreateDirectory(tmp);
             psi.EnvironmentVariables["TMPDIR"] = tmp;
             Process p = Process.Start(psi);
-            string output = p.StandardOutput.ReadToEnd();
+            System.Threading.Tasks.Task<string> output = p.StandardOutput.ReadToEndAsync();
+            if (!p.WaitForExit(60000))
+            {
+                // A job that waits for ever (on a box it does not answer): Mono writes the stack of
+                // every thread to the output on SIGQUIT, then the job is ended and fails.
+                Process.Start("kill", "-QUIT " + p.Id).WaitForExit();
+                p.WaitForExit(5000);
+                p.Kill();
+            }
             p.WaitForExit();
             Directory.Delete(tmp, true);
-            Assert.True(p.ExitCode == 0, output);
+            Assert.True(p.ExitCode == 0, output.Result);
         }
 
         #region --- packages and screens ---

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.ServiceModel;
+using System.Threading;
 using DBLib;
 using Lib.Utils;
 using LogLib;
@@ -21,10 +22,14 @@ namespace PeldaRix.MainDal
         #region --- 版本服务 ---
 
         /// <summary>
-        /// 调用版本服务，出错（如连不上）时记日志并返回空数组
+        /// 调用版本服务，出错（如连不上）时记日志并返回空数组。
+        /// 调用时不带界面线程的同步上下文：Mono 的 HttpWebRequest 有时把读回复的后续工作投递到调用方的上下文，
+        /// 而界面线程正阻塞在这次调用上，回复便无人处理，直到超时
         /// </summary>
         private static string[] Call(Func<Service1Client, string[]> op)
         {
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
             Service1Client client = null;
             try
             {
@@ -41,6 +46,10 @@ namespace PeldaRix.MainDal
                 }
                 LogUtil.WriteLog("访问版本服务出错：" + ex.Message);
                 return new string[0];
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
             }
         }
 
