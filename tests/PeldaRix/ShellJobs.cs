@@ -7,6 +7,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using BaseView;
 using DBLib;
@@ -48,7 +49,7 @@ namespace Tests.PeldaRix
             Directory.CreateDirectory(tmp);
             psi.EnvironmentVariables["TMPDIR"] = tmp;
             Process p = Process.Start(psi);
-            System.Threading.Tasks.Task<string> output = p.StandardOutput.ReadToEndAsync();
+            Task<string> output = p.StandardOutput.ReadToEndAsync();
             if (!p.WaitForExit(60000))
             {
                 // A job that waits for ever (on a box it does not answer): Mono writes the stack of
