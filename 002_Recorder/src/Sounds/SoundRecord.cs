@@ -147,15 +147,19 @@ namespace Sounds
        /// </summary>
        public void RecStop()
        {
-           // Does nothing when not recording. Otherwise the remaining whole segments are flushed
-           // and the header sizes patched.
+           // Does nothing when not recording. Otherwise the notify thread is ended first (the field
+           // is emptied before the event is set, so its loop ends after this wake-up), then the
+           // remaining whole segments are flushed and the header sizes patched.
+           AutoResetEvent notificationEvent = mNotificationEvent;
            if (state == "waiting")
            {
                return;
            }
-           else if (mNotificationEvent != null)
+           else if (notificationEvent != null)
            {
-               mNotificationEvent.Set();
+               mNotificationEvent = null;
+               notificationEvent.Set();
+               mNotifyThread.Join();
            }             
                mRecBuffer.Stop();
                RecordCapturedData();
@@ -171,8 +175,7 @@ namespace Sounds
                mWriter = null;
                mWaveFile = null;
 
-               mNotificationEvent.Close();
-               mNotifyThread.Abort();
+               notificationEvent.Close();
                mRecBuffer.Dispose();
                GC.Collect();
                state = "waiting";
@@ -367,10 +370,11 @@ namespace Sounds
        {
            while (true)
            {
-               // The loop ends only when the event field is null.
-               if (mNotificationEvent == null)
+               // The loop ends only when the event field is null; it is read once, as RecStop empties it.
+               AutoResetEvent notificationEvent = mNotificationEvent;
+               if (notificationEvent == null)
                    return;
-               mNotificationEvent.WaitOne(-1, true);
+               notificationEvent.WaitOne(-1, true);
                RecordCapturedData();
            }
        }
