@@ -108,10 +108,16 @@ namespace Microsoft.DirectX.DirectSound
             running = true;
         }
 
+        /// <summary>
+        /// Once Stop returns no notification event is set any more: a check under way ends first.
+        /// </summary>
         public void Stop()
         {
-            captured = Captured;
-            running = false;
+            lock (this)
+            {
+                captured = Captured;
+                running = false;
+            }
         }
 
         public void GetCurrentPosition(out int capturePosition, out int readPosition)
@@ -147,7 +153,7 @@ namespace Microsoft.DirectX.DirectSound
             positions = new BufferPositionNotify[count];
             Array.Copy(positionArray, positions, count);
             passed = buffer.Captured;
-            timer = new Timer(s => Check(), null, 20, 20);
+            timer = new Timer(s => { lock (buffer) Check(); }, null, 20, 20);
         }
 
         /// <summary>
