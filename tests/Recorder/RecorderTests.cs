@@ -148,7 +148,7 @@ namespace Tests.Recorder
             Assert.Empty(Answering(null, () => WhenShown(playForm, play, () => ClickCell(grid, "CellDoubleClick", "colname", row))));
             Assert.Equal(4, marks.Length);
             main.Close();
-            File.Delete(Path.Combine(RecDir, id + ".wav"));
+            FormFollowReadDB.DeleteRec(id);
             F_Context.SizeMode = ESizeMode.Size1024;
         }
 
