@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using System.Threading;
+using System.Runtime.CompilerServices;
 using System.IO;
 using Microsoft.DirectX.AudioVideoPlayback;
 using Microsoft.DirectX.DirectSound;
@@ -327,8 +328,11 @@ namespace Sounds
        /// <summary>
        /// 录音
        /// </summary>
+       [MethodImpl(MethodImplOptions.Synchronized)]
        private void RecordCapturedData()
        {
+           // The notify thread and RecPause may call this at the same time; the calls run one after
+           // the other, so each segment is read and written once.
            byte[] CaptureData = null;
            int ReadPos, CapturePos, LockSize;
            mRecBuffer.GetCurrentPosition(out CapturePos, out ReadPos);
