@@ -166,6 +166,10 @@ namespace Tests.Recorder
 
             Assert.Equal(new[] { "诗歌", "散文" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Equal(new[] { "静夜思", "春晓", "荷塘月色" }, Column(grid, "colname"));
+            // A double click on the column header (row -1, as Windows raises it) opens no article.
+            screen.GetType().GetMethod("dgvReReadList_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(screen, new object[] { grid, new DataGridViewCellEventArgs(0, -1) });
+            Assert.Empty(main.Controls.OfType<V_Dialog>());
             tree.SelectedNode = tree.Nodes[0].Nodes[1];
             Assert.Equal(new[] { "荷塘月色" }, Column(grid, "colname"));
 

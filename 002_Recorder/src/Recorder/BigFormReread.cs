@@ -112,6 +112,8 @@ namespace Recorder
         }
         private void dgvReReadList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
             var viewReader = new BigFormFamousReRead
                                               {Contentid = dgvReReadList["colid", e.RowIndex].Value.ToString(), Catalogid = mCatalogID};
             viewReader.Init();

@@ -139,6 +139,8 @@ namespace Recorder
 
         private void dgvReReadList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
             FormFamousReRead form = new FormFamousReRead();           
             // The hidden colid column holds the resid written as the first cell in LoadDgv.
             form.Contentid = dgvReReadList["colid", e.RowIndex].Value.ToString();
