@@ -292,8 +292,6 @@ namespace Recorder
            
             g.DrawPath(new Pen(Color.FromArgb(82, 135, 93), 1), mDragPath);
 
-            g.Dispose();      
-
 
         }
 

@@ -432,7 +432,6 @@ namespace QuestionMain.QuesGZ
                 Rectangle r = new Rectangle(new Point(0, 0), new Size(p.Width-width , p.Height-width ));
                 Pen nullPen = new Pen(new SolidBrush(Color.White), width);
                 g.DrawRectangle(nullPen, r);
-                g.Dispose();
         }
 
         private void label2_MouseEnter(object sender, EventArgs e)
