@@ -85,6 +85,11 @@ namespace Tests.Recorder
                 }
             });
             Assert.Equal(new[] { 0, 0, 0, 1, 1, 2 }, chosen);
+
+            // Plain text loaded after it has no sentences to follow: no highlight, no error message.
+            mark.LoadText("静夜思\r\n李白\r\n床前明月光，疑是地上霜。");
+            Assert.Null(mark.startTime);
+            Assert.Empty(Answering(null, () => mark.CurrenTime = 3));
         }
 
         /// <summary>

@@ -131,6 +131,12 @@ namespace Recorder
                     sText = sText + "<span>"+ title + "<br>" + writterTitle + "<span></td></tr><tr  align='" + format + "'><td>";
                        
                     sText = sText + "<span>" + content.Replace("\r\n", "<br>") + "</span>";
+                    IsSynchro = false;
+                    this.tmSynchro.Stop();
+                    statu = "waiting";
+                    dMarkArray = null;
+                    iLengthArray = null;
+                    sContentArray = null;
                 }
                 else
                 {
@@ -267,7 +273,7 @@ namespace Recorder
                 catch (Exception Ex)
                 {
                     mSentNo++;
-                    tmSynchro.Interval = (int)(Math.Round(dMarkArray[mSentNo + 1] - curr, 4) * 1000);
+                    tmSynchro.Interval = Math.Max(1, (int)(Math.Round((mSentNo < sContentArray.Length - 1 ? dMarkArray[mSentNo + 1] : durition) - curr, 4) * 1000));
                     MessageBoxForm.Show(Ex.ToString(), DBLib.SbjUtil.Message_Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
