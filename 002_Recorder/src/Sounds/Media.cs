@@ -70,6 +70,7 @@ namespace Sounds
                 }
                 this.Width = mImgPlay.Width;
                 this.Height = mImgPlay.Height;
+                StatuImg();
                 this.Invalidate();
             }
             get { return mImgPlay; }

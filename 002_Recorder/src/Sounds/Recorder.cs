@@ -55,6 +55,7 @@ namespace Sounds
                 }
                 // Only the width follows the image; the height is left as it is.
                 this.Width = mImgStart.Width;
+                StatuImg();
                 this.Invalidate();
             }
             get { return mImgStart; }

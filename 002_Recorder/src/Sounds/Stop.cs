@@ -40,6 +40,7 @@ namespace Sounds
                 // Setting the image resizes the control to it. Null restores the resource default.
                 this.Width = mImgStop.Width;
                 this.Height = mImgStop.Height;
+                this.lblStop.Image = mImgStop;
                 this.Invalidate();
             }
             get { return mImgStop; }
