@@ -41,6 +41,11 @@ namespace PeldaRix.Common
                     httpWebRequest.AddRange((int)startPosition);
                 }
                 HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
+                if (startPosition > 0 && httpWebResponse.StatusCode == HttpStatusCode.OK)
+                {
+                    fileStream.SetLength(0);
+                    fileStream.Seek(0, SeekOrigin.Begin);
+                }
 
                 long Length = httpWebResponse.ContentLength;
                 Stream s = httpWebResponse.GetResponseStream();

@@ -87,8 +87,9 @@ namespace ZalteVia.Util
                 foreach (DownLoadFile f in lessonDownload.listDownLoadFile)
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(f.SavePath));
-                    using (FileStream fs = new FileStream(f.SavePath, FileMode.Append))
+                    using (FileStream fs = new FileStream(f.SavePath, FileMode.OpenOrCreate))
                     {
+                        fs.Seek(0, SeekOrigin.End);
                         if (fs.Length >= f.FileSize)
                         {
                             continue;
@@ -101,6 +102,11 @@ namespace ZalteVia.Util
                         using (WebResponse response = request.GetResponse())
                         using (Stream s = response.GetResponseStream())
                         {
+                            if (fs.Length > 0 && ((HttpWebResponse)response).StatusCode == HttpStatusCode.OK)
+                            {
+                                done -= fs.Length;
+                                fs.SetLength(0);
+                            }
                             byte[] buffer = new byte[8192];
                             int n;
                             while (!stop && (n = s.Read(buffer, 0, buffer.Length)) > 0)
