@@ -508,6 +508,7 @@ namespace ZalteVia.UC
                     threadData.WorkComplete += new Action(threadData_WorkComplete);
                 }
                 threadData.Init();
+                threadData.PercentChange -= threadData_PercentChange;
                 threadData.PercentChange += threadData_PercentChange;
             }
         }
