@@ -21,7 +21,7 @@ namespace InstallSubject
         public static string ReadKey(string key)
         {
             string tempkey = "";
-            Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("software\\beldenia", true);
+            Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("software\\beldenia", false);
             if (rk != null)
             {
                 // The value must be a string. Any other registry type makes this cast throw.
@@ -32,7 +32,7 @@ namespace InstallSubject
             // value.
             if (tempkey.Equals(""))
             {
-                rk = Registry.LocalMachine.OpenSubKey("software\\Wow6432Node\\beldenia", true);
+                rk = Registry.LocalMachine.OpenSubKey("software\\Wow6432Node\\beldenia", false);
                 if (rk != null)
                 {
                     tempkey = (string)rk.GetValue(key, "");
