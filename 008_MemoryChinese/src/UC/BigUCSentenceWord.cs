@@ -149,7 +149,7 @@ namespace MemoryChinese.UC
                 {
                     c.Width = 446;
                     c.Height = 70;
-                    c.BackgroundImage = MemoryChinese.Properties.Resources.changeR;
+                    ((Label)c).Image = MemoryChinese.Properties.Resources.changeR;
                     c.ForeColor = Color.White;
                 }
             }

@@ -144,7 +144,7 @@ namespace MemoryChinese.UC
                 {
                     ctr.Width = 446;
                     ctr.Height = 70;
-                    ctr.BackgroundImage = MemoryChinese.Properties.Resources.changeR;
+                    ((Label)ctr).Image = MemoryChinese.Properties.Resources.changeR;
                     ctr.ForeColor = Color.White;
                 }
             }
