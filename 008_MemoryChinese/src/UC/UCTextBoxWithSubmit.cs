@@ -79,6 +79,11 @@ namespace MemoryChinese.UC
             else
             {
                 this.isdown = true;
+
+                if (this.SubmitClick != null)
+                {
+                    this.SubmitClick(this.SourceTxt, this.textBox1.Text.Trim());
+                }
             }                      
         }
 
