@@ -185,9 +185,15 @@ namespace NetSocket
                     }
 
                 }
+                else
+                {
+                    handler.Close();
+                }
             }
             catch (Exception ex)
             {
+                Close(handler, ex);
+                handler.Close();
             }
 
         }
