@@ -112,6 +112,16 @@ namespace NetSocket
             }
             catch
             {
+                try
+                {
+                    if (client.Client != null)
+                    {
+                        client.BeginReceive(ReadCallback, null);
+                    }
+                }
+                catch
+                {
+                }
             }
 
         }
