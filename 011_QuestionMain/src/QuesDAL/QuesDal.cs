@@ -539,6 +539,34 @@ namespace QuestionMain.QuesDAL
             int result = 0;
             bool FindFlag = false;
             string DoExamID = "";
+            string sql;
+            if (examid.Length > 0)
+            {
+                string sqlExam = "select [id] from DoExam where examID = '" + examid + "' and QuestID = '" + exam.Id + "'";
+
+                DataView dvExam = DataBaseUtil.GetDataView(ColumnID, sqlExam);
+                foreach (DataRowView drv in dvExam)
+                {
+                    FindFlag = true;
+                    DoExamID = drv["ID"].ToString();
+                }
+                if (exam.DoResult == null)
+                {
+                    exam.DoResult = "";
+                }
+                if (FindFlag)
+                {
+                    sql = "update DoExam set DoResult = '" + exam.DoResult.Replace("'", "''") + "',LastAccuracy = " + exam.Accuracy + ",realPoint = " + (int)exam.RealPoint + " where id = '" + DoExamID + "'";
+                    result = DataBaseUtil.ExeSQL(ColumnID, sql);
+
+                }
+                else
+                {
+                    string doExamID = DataBaseUtil.GetMaxIDString("DoExam");
+                    sql = "insert into DoExam(id,Examid,QuestID,DoResult,LastAccuracy,realPoint) values('" + doExamID + "','" + examid + "','" + exam.Id + "','" + exam.DoResult.Replace("'", "''") + "'," + exam.Accuracy + "," + (int)exam.RealPoint + ");";
+                    result = DataBaseUtil.ExeSQL(ColumnID, sql);
+                }
+            }
             //做题记录试题表
             if (exam.SubOwner.Equals("0"))
             {
@@ -591,34 +619,6 @@ namespace QuestionMain.QuesDAL
 
 
 
-            }
-            string sql;
-            if (examid.Length > 0)
-            {
-                string sqlExam = "select [id] from DoExam where examID = '" + examid + "' and QuestID = '" + exam.Id + "'";
-
-                DataView dvExam = DataBaseUtil.GetDataView(ColumnID, sqlExam);
-                foreach (DataRowView drv in dvExam)
-                {
-                    FindFlag = true;
-                    DoExamID = drv["ID"].ToString();
-                }
-                if (exam.DoResult == null)
-                {
-                    exam.DoResult = "";
-                }
-                if (FindFlag)
-                {
-                    sql = "update DoExam set DoResult = '" + exam.DoResult.Replace("'", "''") + "',LastAccuracy = " + exam.Accuracy + ",realPoint = " + (int)exam.RealPoint + " where id = '" + DoExamID + "'";
-                    result = DataBaseUtil.ExeSQL(ColumnID, sql);
-
-                }
-                else
-                {
-                    string doExamID = DataBaseUtil.GetMaxIDString("DoExam");
-                    sql = "insert into DoExam(id,Examid,QuestID,DoResult,LastAccuracy,realPoint) values('" + doExamID + "','" + examid + "','" + exam.Id + "','" + exam.DoResult.Replace("'", "''") + "'," + exam.Accuracy + "," + (int)exam.RealPoint + ");";
-                    result = DataBaseUtil.ExeSQL(ColumnID, sql);
-                }
             }
             string sqlUpd = "";
             if (exam.Accuracy >= 60)
@@ -794,7 +794,7 @@ namespace QuestionMain.QuesDAL
             }
             else
             {
-                sql = "select count([id]) as totalCount from Question ,(select questid from infopoint where infopoint in(" + infoStr + ")) bb, " + mypackageQuestSql + sqlWhere + " and Question.[id] = bb.questid and Question.[id]=ss.[questid] ";
+                sql = "select count([id]) as totalCount from Question ,(select distinct(questid) from infopoint where infopoint in(" + infoStr + ")) bb, " + mypackageQuestSql + sqlWhere + " and Question.[id] = bb.questid and Question.[id]=ss.[questid] ";
             }
             int questAllCount = (Int32)DataBaseUtil.GetDataView(ColumnID, sql)[0]["totalCount"];
             if (questAllCount < QuestionUtil.QUESTCOUNTMIN)
@@ -812,7 +812,7 @@ namespace QuestionMain.QuesDAL
             }
             else
             {
-                sql = "select Question.SubType, count(*) as TotalCount, 0 as OrderNum from Question ,(select questid from infopoint where infopoint in(" + infoStr + ")) bb, " + mypackageQuestSql + sqlWhere + " and Question.[id] = bb.questid and Question.[id]=ss.[questid] group by Question.subtype  order by Count(*)";
+                sql = "select Question.SubType, count(*) as TotalCount, 0 as OrderNum from Question ,(select distinct(questid) from infopoint where infopoint in(" + infoStr + ")) bb, " + mypackageQuestSql + sqlWhere + " and Question.[id] = bb.questid and Question.[id]=ss.[questid] group by Question.subtype  order by Count(*)";
             }
             DataView dv = DataBaseUtil.GetDataView(ColumnID, sql);
             if (dv.Count < 1)
