@@ -298,7 +298,7 @@ namespace QuestionMain.QuesDAL
                     string insert_questionID = QuestionUtil.IDSTRRING + SubjectName + DataBaseUtil.GetMaxIDString("Question");
                     quesModel.Id = insert_questionID;
                     #region 插入数据
-                    string sqlstr = "insert into Question ([id],[Pid], SubType,BlankCount,Notice,Resource,Difficulty,DoTime ,Sort, PlumplyJudge ,SubOwner,SubjectName,ShowType,IsImport) values(?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
+                    string sqlstr = "insert into Question ([id],[Pid], SubType,BlankCount,Notice,Resource,Difficulty,DoTime ,Sort, PlumplyJudge ,SubOwner,SubjectName,ShowType,IsImport,RandomNum) values(?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
                     System.Data.OleDb.OleDbCommand oleCmndPlus = dbCmdPlus.CreateCommand();
                     oleCmndPlus.CommandText = sqlstr;
                     #region add Parameters
@@ -339,7 +339,7 @@ namespace QuestionMain.QuesDAL
                     #region 插入试题
                     string insert_questionID = QuestionUtil.IDSTRRING + SubjectName + DataBaseUtil.GetMaxIDString("Question");
                     quesModel.Id = insert_questionID;
-                    string sqlstr = "insert into Question ([id],[Pid], SubType,Resource,DoTime, SubOwner,SubjectName,ShowType,IsImport) values(?,?,?,?,?,?,?,?,?)";
+                    string sqlstr = "insert into Question ([id],[Pid], SubType,Resource,DoTime, SubOwner,SubjectName,ShowType,IsImport,RandomNum) values(?,?,?,?,?,?,?,?,?,?)";
                     System.Data.OleDb.OleDbCommand oleCmndPlus = dbCmdPlus.CreateCommand();
                     oleCmndPlus.CommandText = sqlstr;
                     #region add Parameters
