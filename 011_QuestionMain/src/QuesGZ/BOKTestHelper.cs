@@ -200,6 +200,7 @@ namespace QuestionMain.QuesGZ
                     // first "\xiaoti". Everything after that is parsed as sub-questions. The
                     // method returns early, so the parent gets no answer, explanation or points.
                     int ixio = filecontent.IndexOf("\\xiaoti");
+                    if (ixio < 0) ixio = filecontent.Length;
                     question.Content = filecontent.Substring(index1 + 1, ixio - index1 - 1);
                     string tmp = filecontent.Substring(ixio, filecontent.Length - ixio);
                     question.SubItems = getSubQustionList(tmp, examId,filepath);
