@@ -189,6 +189,7 @@ namespace QuestionMain.QuesGZ
                 // "123", which is resolved to a file in the lesson package.
                 if (desc.IndexOf("bok:") == 0)
                 {
+                    pnrighttop.Visible = true;
                     string reid = desc.Substring(4);
                     string sopenname = DBUtil.GetResMainName(reid, ColumnID, ".bok.txt");
                     string filepath = PkgGeter.GetFileContent(reid, F_Context.NowLessonid, sopenname);
