@@ -237,6 +237,9 @@ namespace QuestionMain.QuesGZ
             // The old labels are removed before the new list is built. Entries without "@@" get no
             // label.
             this.flpitems.Controls.Clear();
+            nowid = null;
+            nowname = null;
+            nowlable = null;
             if (idnames != null && idnames.Count > 0)
             {
                 for (int i = 0; i < idnames.Count; i++)
