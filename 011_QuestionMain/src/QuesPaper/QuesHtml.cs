@@ -63,7 +63,7 @@ namespace QuestionMain.QuesPaper
             // Content is taken as a path to an html file; if no such file exists the browser is
             // left empty, but the answer area still gets the question.
             if (File.Exists(_ques.Content))
-                this.QuesWebBrowser.Url = new Uri(_ques.Content);//Html题目的话，content就是html文件
+                this.QuesWebBrowser.Url = new Uri(Path.GetFullPath(_ques.Content));//Html题目的话，content就是html文件
             else
                 this.QuesWebBrowser.DocumentText = "";
             this.QuesAnswerCtrl.Exam = _ques;
