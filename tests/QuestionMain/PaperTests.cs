@@ -147,6 +147,16 @@ namespace Tests.QuestionMain
         }
 
         [Fact]
+        public void AnEssayOfAnRtfQuestionKeepsWhatIsWritten()
+        {
+            // An essay (写作) is always written in a plain text box, whatever its ShowType.
+            QuesAnswer answer = new QuesAnswer();
+            answer.Exam = new QuestionModel { Subtype = "写作", ShowType = "2", BlankCount = 1 };
+            All(answer).OfType<TextBox>().Single().Text = "学而时习之，不亦说乎？";
+            Assert.Equal("学而时习之，不亦说乎？", answer.Exam.DoResult);
+        }
+
+        [Fact]
         public void ReviewOfAnRtfQuestionKeepsTheSharedZoomAndZoomsTheAnswer()
         {
             FormMain main = ShowMain();

@@ -56,11 +56,11 @@ namespace QuestionMain.QuesView
                 return;
             }
 
-            _exam.DoResult = getResult();
             if (_exam.Result == null)
             {
                 _exam.Result = "";
             }
+            _exam.DoResult = getResult();
             // Only a non-empty answer marks the question as done. IsDo is never cleared here.
             if (!_exam.DoResult.Equals(""))
             {
@@ -181,11 +181,11 @@ namespace QuestionMain.QuesView
                     break;
                 case 5://问答题
                 case 6://论述
-                    // Reads the first editor in the panel named QuestPanel. For RTF ShowTypes only
-                    // a RichTextBox counts.
+                    // Reads the first editor in the panel named QuestPanel. For RTF ShowTypes of
+                    // short-answer questions only a RichTextBox counts.
                     foreach (Control con in ((Panel)Controls["QuestPanel"]).Controls)
                     {
-                        if (isRich)
+                        if (isRich && QuesTypes.GetResult(_exam.Subtype) == 5)
                         {
                             if (!con.GetType().ToString().Equals("System.Windows.Forms.RichTextBox"))
                             {
