@@ -277,6 +277,8 @@ namespace QuestionMain.QuesView {
         public void ClearControls()
         {
             // The next InitData call builds fresh views.
+            for (int i = panelInfo.Controls.Count - 1; i >= 0; i--)
+                panelInfo.Controls[i].Dispose();
             panelInfo.Controls.Clear();
         }
     }
