@@ -49,7 +49,7 @@ namespace QuestionMain.QuesView
             // model is written back into SubItems by Id.
             if (_ques.SubOwner.Equals("0"))
             {
-                if (_ques.ShowType.Equals("3"))
+                if (_ques.ShowType.EndsWith("3"))
                 {
                     foreach (Control con in (Control.ControlCollection)Controls)
                     {
