@@ -391,10 +391,10 @@ namespace QuestionMain.QuesView
                 QuestionModel eq = QuesDal.getEspecialExam(_infoStr, _subject, _columnID, _paklessid);
                 if (eq != null)
                 {
-                    _exam = eq;
-                    _exam.ColumnID = _columnID;
-                    if (QuesDal.InsertExaminationByQuest(_exam, _examid, questCount, _columnID))
+                    eq.ColumnID = _columnID;
+                    if (QuesDal.InsertExaminationByQuest(eq, _examid, questCount, _columnID))
                     {
+                        _exam = eq;
                         // Previous is disabled on the first question, index 0.
                         if (CurrentIndex == 0)
                         {
@@ -414,6 +414,8 @@ namespace QuestionMain.QuesView
                     }
                     else
                     {
+                        CurrentIndex -= 1;
+                        questCount -= 1;
                         MessageBoxForm.Show("您选择的知识点里的专项训练的题目已经做完！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
@@ -443,14 +445,14 @@ namespace QuestionMain.QuesView
         /// </summary>
         private void ShowExistQuest()
         {
-            _exam = null; 
-            _exam = QuesDal.GetExamByExamidAndOrderNo(_examid, CurrentIndex, _columnID);
+            QuestionModel saved = QuesDal.GetExamByExamidAndOrderNo(_examid, CurrentIndex, _columnID);
             // If no saved record exists at this index, the screen keeps showing its current
             // controls unchanged.
-            if (_exam == null)
+            if (saved == null)
             {
                 return;
             }
+            _exam = saved;
             _exam.ColumnID = _columnID;
             if (CurrentIndex == 0)
             {

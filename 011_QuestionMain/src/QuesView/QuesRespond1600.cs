@@ -403,12 +403,12 @@ namespace QuestionMain.QuesView
                     return;
                 }
 
-                _exam = quest;
-                 _exam.ColumnID=_columnID;
+                quest.ColumnID=_columnID;
                 // The new question is stored under order number questCount before it is shown, so
                 // ShowExistQuest can find it later by CurrentIndex.
-                if (QuesDal.InsertExaminationByQuest(_exam, _examid, questCount, _columnID))
+                if (QuesDal.InsertExaminationByQuest(quest, _examid, questCount, _columnID))
                 {
+                    _exam = quest;
                     if (CurrentIndex == 0)
                     {
                         btnBef.Enabled = false;
@@ -424,6 +424,8 @@ namespace QuestionMain.QuesView
                 }
                 else
                 {
+                    CurrentIndex = CurrentIndex - 1;
+                    questCount = questCount - 1;
                     MessageBoxForm.Show("您选择的知识点里的专项训练的题目已经做完！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
@@ -447,11 +449,12 @@ namespace QuestionMain.QuesView
         {
             // If no record exists for this index, the method returns and the current screen stays
             // as it is.
-            _exam = QuesDal.GetExamByExamidAndOrderNo(_examid, CurrentIndex,_columnID);
-            if (_exam == null)
+            QuestionModel saved = QuesDal.GetExamByExamidAndOrderNo(_examid, CurrentIndex,_columnID);
+            if (saved == null)
             {
                 return;
             }
+            _exam = saved;
             _exam.ColumnID = _columnID;
             if (CurrentIndex == 0)
             {
