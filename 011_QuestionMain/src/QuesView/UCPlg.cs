@@ -47,9 +47,10 @@ namespace QuestionMain.QuesView
         /// </summary>
         public void Reset()
         {
-            // The radio images are not repainted here.
+            // The radio images are reset to unselected here.
             status = -1;
             doresult = "";
+            inistatus();
         }
 
         /// <summary>
