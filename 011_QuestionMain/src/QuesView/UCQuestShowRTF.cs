@@ -411,7 +411,7 @@ namespace QuestionMain.QuesView
                 }
                 else
                 {
-                    ShowParser(indexExam.Parser, null);
+                    ShowParser(indexExam.Parser, indexExam.Parser.IndexOf("rtf") > 0 ? null : "1");
                 }
                 pictureBox2.Visible = true;
             }
@@ -471,7 +471,7 @@ namespace QuestionMain.QuesView
                 }
                 else
                 {
-                    ShowParser(indexExam.Parser, null);
+                    ShowParser(indexExam.Parser, indexExam.Parser.IndexOf("rtf") > 0 ? null : "1");
                 }
             }
             else if (state == "d")
@@ -577,7 +577,7 @@ namespace QuestionMain.QuesView
                 }
                 else
                 {
-                    ShowParser(indexExam.Parser, null);
+                    ShowParser(indexExam.Parser, indexExam.Parser.IndexOf("rtf") > 0 ? null : "1");
                 }
             }
         }
