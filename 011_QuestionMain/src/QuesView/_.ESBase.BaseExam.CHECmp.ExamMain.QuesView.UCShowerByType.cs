@@ -135,7 +135,7 @@ namespace QuestionMain.QuesView
                             rtb.ReadOnly = true;
                             rtb.BackColor = BGColor;
                             
-                            if (content.Length < 5)
+                            if (content.Length < 20)
                             {
                                 rtb.Text = content;
                             }
