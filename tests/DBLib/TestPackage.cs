@@ -48,12 +48,12 @@ namespace Tests.DBLib
                 Directory.CreateDirectory(Path.GetDirectoryName(file));
                 WriteSilence(file, 5);
             }
-            // The pictures and the reading of the sentence fill-in column (#14).
+            // The pictures and the reading of the sentence fill-in column.
             WritePicture(Path.Combine(src, "pkg", "ld", "yw01rj0302", "r310", "p1.png"), Color.SteelBlue);
             WritePicture(Path.Combine(src, "pkg", "ld", "yw01rj0302", "r310", "p2.png"), Color.Goldenrod);
             WriteSilence(Path.Combine(src, "pkg", "ld", "yw01rj0302", "r310", "s1.wav"), 2);
             // The map of lesson type "8", and the packages of the lessons whose content is all in the
-            // database (#16): they are installed when their package is there.
+            // database: they are installed when their package is there.
             WritePicture(Path.Combine(src, "pkg", "ld", "yw01rj0504", "r504", "map.png"), Color.SeaGreen);
             foreach (string lesson in new[] { "yw01rj0301", "yw01rj0203" })
             {
