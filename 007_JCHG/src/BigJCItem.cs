@@ -382,7 +382,7 @@ namespace JCHG
 	                    audio.Visible = true;
 	                }
 
-	                bool alllight=true;
+	                bool isallright=true;
 	                //判断对错
 	                foreach(Control ct in flpmain.Controls)
 	                {
@@ -392,7 +392,7 @@ namespace JCHG
 
 	                        if ((ct as TextBox).Text != anwser[0])
 	                        {
-	                            alllight = false;
+	                            isallright = false;
 	                            (ct as TextBox).ForeColor = Color.Red;
 
 	                        }
@@ -406,8 +406,8 @@ namespace JCHG
 				
 
 	                this.audioplayer.Focus();
-                    this.isRight = alllight;
-                    if (alllight)
+                    this.isRight = isallright;
+                    if (isallright)
                     {
                         pbresult.Visible = true;
                         pbresult.Image = JCHG.Properties.Resources.QRight ;

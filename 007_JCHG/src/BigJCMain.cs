@@ -131,11 +131,11 @@ namespace JCHG
                 ii = ii + 1;
                 string filename = drv["filename"].ToString();
 
-                string product = drv["resid"].ToString();
+                string resid = drv["resid"].ToString();
 
                 if (filename.ToLower().EndsWith("jchg.txt"))
                 {
-                    StreamReader sr = new StreamReader(Package.PkgGeter.GetTempFile(product, BaseView.F_Context.NowLessonid, filename), DBLib.SbjUtil.EncodeLocal);
+                    StreamReader sr = new StreamReader(Package.PkgGeter.GetTempFile(resid, BaseView.F_Context.NowLessonid, filename), DBLib.SbjUtil.EncodeLocal);
                     string line = "";
                     while ((line = sr.ReadLine()) != null)
                     {
@@ -150,15 +150,14 @@ namespace JCHG
                 else
                 {
                         // Extracted under ColumnID + filename, the same prefix the items use.
-                        Package.PkgGeter.GetSPTmpFile(product, BaseView.F_Context.NowLessonid, filename, ColumnID + filename);
+                        Package.PkgGeter.GetSPTmpFile(resid, BaseView.F_Context.NowLessonid, filename, ColumnID + filename);
 
                 }
 
 
                 // Example: at the third of four rows, this reports 75. With no rows the loop never
                 // runs.
-                int temp = 100 * ii / dv.Count;
-                bkg.ReportProgress(temp);
+                bkg.ReportProgress(100 * ii / dv.Count);
 
             }
         }

@@ -72,20 +72,20 @@ namespace JCHG
                 al.Remove(chooseitem);
 
 
-                Button lable = new Button();
-                lable.Margin = new Padding(0, 0, 0, 1);
-                lable.Font = ft;
+                Button button = new Button();
+                button.Margin = new Padding(0, 0, 0, 1);
+                button.Font = ft;
                 // items[0] is taken as the correct answer. In view mode that button is drawn blue.
                 if (IsView && chooseitem == items[0])
                 {
-                    lable.ForeColor = Color.Blue;
-                    toolTip1.SetToolTip(lable, "正确答案");
+                    button.ForeColor = Color.Blue;
+                    toolTip1.SetToolTip(button, "正确答案");
                 }
-                lable.BackColor = Color.OldLace;
-                lable.Text = chooseitem;
-                lable.AutoSize = true;
-                lable.Click += new EventHandler(btn_Click);
-                flpmain.Controls.Add(lable);
+                button.BackColor = Color.OldLace;
+                button.Text = chooseitem;
+                button.AutoSize = true;
+                button.Click += new EventHandler(btn_Click);
+                flpmain.Controls.Add(button);
             }
             Show();
 
