@@ -73,14 +73,14 @@ namespace MemoryChinese.UC
         /// </summary>
         private void CreateTestUI()
         {
-            string emptystr = "";
+            string qstcontent = "";
             string sourcetxt = "";
 
-            emptystr = GetQstContent(this.WordEntity.Content, out sourcetxt);
+            qstcontent = GetQstContent(this.WordEntity.Content, out sourcetxt);
 
             this.Controls.Clear();
             System.Windows.Forms.Label lbcontent = new System.Windows.Forms.Label();
-            lbcontent.Text = emptystr;
+            lbcontent.Text = qstcontent;
 
 
             lbcontent.AutoSize = false;
@@ -102,14 +102,14 @@ namespace MemoryChinese.UC
 
         private void CreateExeUI()
         {
-            string emptystr = "";
+            string qstcontent = "";
             string sourcetxt = "";
 
-            emptystr = GetQstContent(this.WordEntity.Content, out sourcetxt);
+            qstcontent = GetQstContent(this.WordEntity.Content, out sourcetxt);
 
             this.Controls.Clear();
             System.Windows.Forms.Label lbcontent = new System.Windows.Forms.Label();
-            lbcontent.Text = emptystr;
+            lbcontent.Text = qstcontent;
 
 
             lbcontent.AutoSize = false;

@@ -209,8 +209,6 @@ namespace MemoryChinese.UC
                 }
             }
 
-            int collocationaddindex = 0;
-
             string copyselectedcontent = selectedcontent;
 
             int index = 0;
@@ -229,11 +227,10 @@ namespace MemoryChinese.UC
                 index = index + word.Word.Length;
                 copyselectedcontent = selectedcontent.Substring(index);
             }
-            collocationaddindex = index; 
 
 
-            string precontent = selectedcontent.Substring(0, collocationaddindex);
-            string mycontent = selectedcontent.Substring(collocationaddindex + word.Word.Length);
+            string precontent = selectedcontent.Substring(0, index);
+            string mycontent = selectedcontent.Substring(index + word.Word.Length);
 
             if (precontent != null && precontent != "")
             {

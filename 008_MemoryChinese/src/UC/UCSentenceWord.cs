@@ -205,7 +205,6 @@ namespace MemoryChinese.UC
                     wordindex = 1;
                 }
             }
-            int i2 = 0;
             string tmpstr2 = tmpstr;
             int tmplasti = 0;
             // Adds each match offset to the running position. Example: "好好学习@2" with Word "好": the
@@ -221,11 +220,10 @@ namespace MemoryChinese.UC
                 tmplasti += word.Word.Length;
                 tmpstr2 = tmpstr.Substring(tmplasti);
             }
-            i2 = tmplasti;
             //获取词语起始符
-            string starstr = tmpstr.Substring(0, i2);
+            string starstr = tmpstr.Substring(0, tmplasti);
             //获取结束符
-            string endstr = tmpstr.Substring(i2 + word.Word.Length);
+            string endstr = tmpstr.Substring(tmplasti + word.Word.Length);
             //将起始,结束字符替换为相同字符
             if (starstr != null && starstr != "")
             {
