@@ -11,7 +11,7 @@ namespace NetSocket
 
         public static byte[] SendMsgBytes(byte[] data)
         {
-            int dataLen = Convert.ToInt32(data.Length);
+            int dataLen = data.Length;
             byte[] data2 = new byte[dataLen + SealedMsg.SIZELEN];
 
             byte[] len = BitConverter.GetBytes(dataLen);
