@@ -17,17 +17,17 @@ namespace QuestionMain
             {
                 f = new FormLessQues();
                 ((FormLessQues)f).ColumnID = columnid;
-                ((Control)f).Width = 980;
-                ((Control)f).Height = 620;
-                ((Control)f).Dock = DockStyle.Fill;
+                f.Width = 980;
+                f.Height = 620;
+                f.Dock = DockStyle.Fill;
             }
             else if (F_Context.SizeMode == ESizeMode.Size1600)
             {
                 f = new FormLessQues();
                 ((FormLessQues)f).ColumnID = columnid;
-                ((Control)f).Width = 1200;
-                ((Control)f).Height = 752;
-                ((Control)f).Dock = DockStyle.Fill;
+                f.Width = 1200;
+                f.Height = 752;
+                f.Dock = DockStyle.Fill;
             }
             return f;
         }

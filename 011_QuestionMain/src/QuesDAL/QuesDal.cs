@@ -787,8 +787,8 @@ namespace QuestionMain.QuesDAL
             string mypackageQuestSql = " (select examsub.questid from examsub ,cata_res  where cata_res.cataid='" + ColumnID + "' and cata_res.resid=examsub.examid ) ss ";
             string sqlWhere = GetExamSqlWhere(subjectCode, TypeList, infoStr);
             string sql = "";
-            bool isHasInfo = infoStr.Equals("");
-            if (isHasInfo)
+            bool isNoInfo = infoStr.Equals("");
+            if (isNoInfo)
             {
                 sql = "select count([id]) as totalCount from Question " + sqlWhere;
             }
@@ -806,7 +806,7 @@ namespace QuestionMain.QuesDAL
             {
                 return null;
             }
-            if (isHasInfo)
+            if (isNoInfo)
             {
                 sql = "select SubType, count(*) as TotalCount, 0 as OrderNum from Question " + sqlWhere + " group by subtype  order by Count(*)";
             }
@@ -920,7 +920,7 @@ namespace QuestionMain.QuesDAL
                 {
                     if (questNum[i] > 0)
                     {
-                        if (isHasInfo)
+                        if (isNoInfo)
                         {
                             sql = "select top " + questNum[i] + " [id] from Question " + sqlWhere + " and subtype = '" + subTypeArr[i].Split('|')[0] + "' order by TotalCount,RandomNum,rnd(clng(right([id],4)))";
                         }
@@ -942,7 +942,7 @@ namespace QuestionMain.QuesDAL
                     }
                 }
             }
-            if (questIdArr.Length < 5)
+            if (questIdArr.Length < QuestionUtil.QUESTCOUNTMIN)
             {
                 return null;
             }
@@ -1759,8 +1759,8 @@ namespace QuestionMain.QuesDAL
         }
         internal static int DeleteFromSelectedQuest(string questid, string ColumnID)
         {
-            string sqlSelect = "delete from SelectedQuest where questid = '" + questid + "'";
-            return DataBaseUtil.ExeSQL(ColumnID, sqlSelect);
+            string sqlDelete = "delete from SelectedQuest where questid = '" + questid + "'";
+            return DataBaseUtil.ExeSQL(ColumnID, sqlDelete);
         }
         internal static DataView getInfoTreeSelectQuestDataView(string subjectCode, string ColumnsID)
         {

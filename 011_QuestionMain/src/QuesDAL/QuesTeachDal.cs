@@ -347,7 +347,7 @@ namespace QuestionMain.QuesDAL
                     oleCmndPlus.Parameters.Add("[PID]", System.Data.OleDb.OleDbType.VarChar).Value = "";
                     oleCmndPlus.Parameters.Add("SubType", System.Data.OleDb.OleDbType.VarChar).Value = quesModel.Subtype;
                     oleCmndPlus.Parameters.Add("Resource", System.Data.OleDb.OleDbType.VarChar).Value = "";
-                    oleCmndPlus.Parameters.Add("DoTime", System.Data.OleDb.OleDbType.Integer).Value = (int)0;
+                    oleCmndPlus.Parameters.Add("DoTime", System.Data.OleDb.OleDbType.Integer).Value = 0;
                     oleCmndPlus.Parameters.Add("SubOwner", System.Data.OleDb.OleDbType.VarChar).Value = "1";
                     oleCmndPlus.Parameters.Add("SubjectName", System.Data.OleDb.OleDbType.VarChar).Value = SubjectName;
                     oleCmndPlus.Parameters.Add("ShowType", System.Data.OleDb.OleDbType.VarChar).Value = "1";

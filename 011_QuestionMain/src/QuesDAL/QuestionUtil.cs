@@ -115,18 +115,18 @@ namespace QuestionMain.QuesDAL
         /// either file text or the path string. Files are read with the system ANSI code page, not
         /// UTF-8.
         /// </summary>
-        internal static string GetFilecontentByPath(string path2)
+        internal static string GetFilecontentByPath(string path)
         {
             string valuestr = "";
-            if (System.IO.File.Exists(path2))
+            if (System.IO.File.Exists(path))
             {
-                System.IO.StreamReader sr = new System.IO.StreamReader(path2, Encoding.Default);
+                System.IO.StreamReader sr = new System.IO.StreamReader(path, Encoding.Default);
                 valuestr = sr.ReadToEnd();
                 sr.Close();
             }
             else
             {
-                valuestr = path2;
+                valuestr = path;
             }
             return valuestr;
         }

@@ -66,7 +66,7 @@ namespace QuestionMain.QuesPaper
             int i = 0;
             // The subject name comes from the first two characters of the column id and is the
             // same for every row on the page.
-            string colnames = CatalogUtil.GetCatalogNameByID(_columnID.Substring(0, 2)).ToString();
+            string colnames = CatalogUtil.GetCatalogNameByID(_columnID.Substring(0, 2));
             string id = "";
             int realpoint = 0;   //学生做题的时候 学生的得分
 
@@ -158,12 +158,12 @@ namespace QuestionMain.QuesPaper
             float point = float.Parse(realpoint);
             if (obj != null && obj != "" && point > 0)
             {
-                int query = QuesDal.getExamTotalPointExamID(obj, columnId);
+                int examTotalPoint = QuesDal.getExamTotalPointExamID(obj, columnId);
                 // A total of zero or less is skipped, which also prevents a division by zero.
-                if (query > 0)
+                if (examTotalPoint > 0)
                 {
                     // The cast to Int32 truncates rather than rounds, so 66.67 becomes 66.
-                    DBLib.DBUtil.RecordOtherLessonPoints(columnId, "4", (Int32)(point * 100 / query), "1", BaseView.F_Context.LoginNum, BaseView.F_Context.IsLogin);
+                    DBLib.DBUtil.RecordOtherLessonPoints(columnId, "4", (Int32)(point * 100 / examTotalPoint), "1", BaseView.F_Context.LoginNum, BaseView.F_Context.IsLogin);
                 }
             }
             loadInfo();

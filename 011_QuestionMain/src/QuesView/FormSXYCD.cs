@@ -238,35 +238,33 @@ namespace QuestionMain.QuesView
 			// Maps the slider position onto the 0..65535 range that waveOutSetVolume expects. With
 			// MinValue 0 and MaxValue 10, a value of 5 gives 65535 * 5 / 10 = 32767.5, which
 			// truncates to 32767.
-			double value = 65535.0 * (double)this.SoundCtrl.Value / (double)(this.SoundCtrl.MaxValue - this.SoundCtrl.MinValue);
-			uint num = (uint)value;
-			if (num < 0U)
+			double value = ushort.MaxValue * (double)this.SoundCtrl.Value / (double)(this.SoundCtrl.MaxValue - this.SoundCtrl.MinValue);
+			uint volume = (uint)value;
+			if (volume < 0U)
 			{
-				num = 0U;
+				volume = 0U;
 			}
 			// This keeps a position above the span, such as 12 of 10, from going past the 16-bit
 			// channel maximum.
-			if (num > 65535U)
+			if (volume > ushort.MaxValue)
 			{
-				num = 65535U;
+				volume = ushort.MaxValue;
 			}
-			uint num2 = num;
-			uint num3 = num;
 			uint deviceID = 0U;
 			// The same level goes into the high word (right channel) and the low word (left
 			// channel), so both channels stay balanced. Device 0 is the first wave-out device.
-			FormSXYCD.waveOutSetVolume(deviceID, num2 << 16 | num3);
+			FormSXYCD.waveOutSetVolume(deviceID, volume << 16 | volume);
 		}
 
 		private void GetVolume()
 		{
-			uint num;
-			FormSXYCD.waveOutGetVolume(0U, out num);
-			uint num2 = num & 65535U;
+			uint volume;
+			FormSXYCD.waveOutGetVolume(0U, out volume);
+			uint left_volume = volume & ushort.MaxValue;
 			// The packed value holds the left channel in the low 16 bits and the right channel in
 			// the high 16 bits.
-			uint num3 = (num & 4294901760U) >> 16;
-			this.SoundCtrl.Value = (int.Parse(num2.ToString()) | int.Parse(num3.ToString())) * (this.SoundCtrl.MaxValue - this.SoundCtrl.MinValue) / 65535;
+			uint right_volume = (volume & 4294901760U) >> 16;
+			this.SoundCtrl.Value = (int.Parse(left_volume.ToString()) | int.Parse(right_volume.ToString())) * (this.SoundCtrl.MaxValue - this.SoundCtrl.MinValue) / ushort.MaxValue;
 		}
 
 		private void setVolumeState()

@@ -66,9 +66,9 @@ namespace QuestionMain.QuesView
                 return;
             }
             THID = QuesDal.GetTHCataID(_columid);
-            string subject = CatalogUtil.GetCatalogNameByID(_subject).ToString();
+            string subject = CatalogUtil.GetCatalogNameByID(_subject);
             lblSubjectTitle.Text = subject + "知识点";
-            lblTitle.Text = CatalogUtil.GetCatalogNameByID(_columid).ToString();
+            lblTitle.Text = CatalogUtil.GetCatalogNameByID(_columid);
             this.LoadTreeData();
         }
 

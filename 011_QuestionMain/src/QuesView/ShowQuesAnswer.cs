@@ -236,7 +236,7 @@ namespace QuestionMain.QuesView
                         // Blanks separated by "|" are listed with ";", and alternatives separated
                         // by a double backslash are joined with "或". "$|" is preserved as in the
                         // multiple-choice case. For example, "x|y" becomes "x;y".
-                        string value2 = strPoint + "【\\flabel 正确答案\\ftext 】\n\n" + _exam.Result.Replace("$|", "$*$").Replace("|", ";").Replace("$*$", "$|").Replace("\\\\", "或");
+                        string answerRtf = strPoint + "【\\flabel 正确答案\\ftext 】\n\n" + _exam.Result.Replace("$|", "$*$").Replace("|", ";").Replace("$*$", "$|").Replace("\\\\", "或");
                         if (!_isShowDoResult)
                         {
                             // There is one entry per blank, and blank entries read "未答". So "x||z"
@@ -268,19 +268,19 @@ namespace QuestionMain.QuesView
                                     }
                                 }
                             }
-                            value2 = value2 + "\n\n【\\flabel 您的答案\\ftext 】\n\n" + result;
+                            answerRtf = answerRtf + "\n\n【\\flabel 您的答案\\ftext 】\n\n" + result;
                         }
 
                         if (!_exam.Parser.Equals(""))
                         {
-                            value2 = value2 + "\n\n【\\flabel 解\\emp\\emp\\emp析\\ftext 】\n\n" + _exam.Parser;
+                            answerRtf = answerRtf + "\n\n【\\flabel 解\\emp\\emp\\emp析\\ftext 】\n\n" + _exam.Parser;
                         }
 
 
                         if (isTeacher)
                         {
                             System.Environment.CurrentDirectory = QuesTeachDal.GetFilePathByQuestID(_exam.Id);
-                            bv.SetContent(value2, "", "", true);
+                            bv.SetContent(answerRtf, "", "", true);
                         }
                         else
                         {
@@ -288,10 +288,10 @@ namespace QuestionMain.QuesView
                             // outside the teacher view.
                             if (_isShowRemark && !_exam.Remark.Equals(""))
                             {
-                                value2 = value2 + "\n\n【\\flabel 错误分析\\ftext 】\n\n" + _exam.Remark;
+                                answerRtf = answerRtf + "\n\n【\\flabel 错误分析\\ftext 】\n\n" + _exam.Remark;
                             }
 
-                            bv.SetContent(value2 + strData, _exam.Id, _exam.ColumnID, true);
+                            bv.SetContent(answerRtf + strData, _exam.Id, _exam.ColumnID, true);
                         }
                     }
                     else
@@ -354,24 +354,24 @@ namespace QuestionMain.QuesView
                         bv.Width = this.Width - 20;
                         bv.parindent = 0;
                         fillPanel.Controls.Add(bv);
-                        string value2 = strPoint + "【\\flabel 参考答案\\ftext 】\n\n" + _exam.Result;
+                        string answerRtf = strPoint + "【\\flabel 参考答案\\ftext 】\n\n" + _exam.Result;
                         if (!_isShowDoResult)
                         {
-                            value2 = value2 + "\n\n【\\flabel 您的答案\\ftext 】\n\n" + (_exam.DoResult.Trim().Equals("") ? "未答" : _exam.DoResult.Trim());
+                            answerRtf = answerRtf + "\n\n【\\flabel 您的答案\\ftext 】\n\n" + (_exam.DoResult.Trim().Equals("") ? "未答" : _exam.DoResult.Trim());
                         }
                        
 
                         if (!_exam.Parser.Equals(""))
                         {
-                            value2 = value2 + "\n\n【\\flabel 解\\emp\\emp\\emp析\\ftext 】\n\n" + _exam.Parser;
+                            answerRtf = answerRtf + "\n\n【\\flabel 解\\emp\\emp\\emp析\\ftext 】\n\n" + _exam.Parser;
                         }
 
 
                         if (_isShowRemark && !_exam.Remark.Equals(""))
                         {
-                            value2 = value2 + "\n\n【\\flabel 错误分析\\ftext 】\n\n" + _exam.Remark;
+                            answerRtf = answerRtf + "\n\n【\\flabel 错误分析\\ftext 】\n\n" + _exam.Remark;
                         }
-                        bv.SetContent(value2 + strData, _exam.Id, _exam.ColumnID, true);
+                        bv.SetContent(answerRtf + strData, _exam.Id, _exam.ColumnID, true);
                     }
                     else
                     {

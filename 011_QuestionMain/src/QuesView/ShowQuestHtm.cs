@@ -388,8 +388,7 @@ namespace QuestionMain.QuesView
         private void selNumber_SelectedIndexChanged(object sender, EventArgs e)
         {
             ComboBox box = sender as ComboBox;
-            string num = box.Text;
-            _exam.RealPoint = Convert.ToInt16(num);
+            _exam.RealPoint = Convert.ToInt16(box.Text);
             // AddSelfPoint is only added when Point > 0, so this division never sees zero. Integer
             // arithmetic truncates: Point 5 with 3 picked gives 60, and Point 3 with 2 picked
             // gives 66.
