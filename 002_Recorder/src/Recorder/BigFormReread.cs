@@ -118,7 +118,7 @@ namespace Recorder
                                               {Contentid = dgvReReadList["colid", e.RowIndex].Value.ToString(), Catalogid = mCatalogID};
             viewReader.Init();
             startRereadTime = DateTime.Now;
-            ((V_View)viewReader).ShowDialog((V_Dialog)viewReader);
+            viewReader.ShowDialog(viewReader);
         }
         internal void LoadAll()
         {

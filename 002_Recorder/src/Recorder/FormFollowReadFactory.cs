@@ -6,28 +6,28 @@ namespace Recorder
 	{
 		public V_View CreateView(string columnid)
 		{
-			V_View v_View = null;
+			V_View result = null;
 			if (BaseView.F_Context.SizeMode == ESizeMode.Size1024)
 			{
-				FormFollowRead FormFollowRead = new FormFollowRead
+				FormFollowRead view = new FormFollowRead
 				{
 					ColumnID = columnid
 				};
 				// Runs after ColumnID is set, so Init sees the given identifier.
-				FormFollowRead.Init();
-				v_View = FormFollowRead;
+				view.Init();
+				result = view;
 			}
 			else if (BaseView.F_Context.SizeMode == ESizeMode.Size1600)
 			{
-				BigFormFollowRead BigFormFollowRead = new BigFormFollowRead
+				BigFormFollowRead bigView = new BigFormFollowRead
 				{
 					ColumnID = columnid
 				};
-				BigFormFollowRead.Init();
-				v_View = BigFormFollowRead;
+				bigView.Init();
+				result = bigView;
 			}
 			// Stays null when SizeMode is neither Size1024 nor Size1600.
-			return v_View;
+			return result;
 		}
 	}
 }

@@ -241,7 +241,7 @@ namespace Recorder
                 //背景
                 mBgRect = new Rectangle(0, mHeight, mWidth, mHeight);
                 //进度条              
-                mProgressHeight = (int)(mHeight * mWidth1 / mWidth);
+                mProgressHeight = mHeight * mWidth1 / mWidth;
                 mProgressRect = new Rectangle(0, mHeight, mWidth1, mProgressHeight);
 
                 //拖动快

@@ -52,8 +52,7 @@ namespace Recorder
                 richTextBox1.Visible = false;
                 this.richTextBox1.Text = sContent;
                 this.richTextBox1.SelectAll();
-                System.Drawing.Font textFont = new Font(new FontFamily("Arial"), 22);
-                this.richTextBox1.SelectionFont = textFont;
+                this.richTextBox1.SelectionFont = new Font(new FontFamily("Arial"), 22);
                 this.richTextBox1.SelectionIndent = 20;
                 this.richTextBox1.SelectionRightIndent = 20;
                 richTextBox1.SelectionLength = 0;

@@ -150,7 +150,7 @@ namespace Recorder
                             save.FileName = newfilename;
                             if (save.ShowDialog() == DialogResult.OK)
                             {
-                                string fileName = save.FileName.ToString();
+                                string fileName = save.FileName;
                                 // The save dialog has already asked about overwriting, so the copy
                                 // replaces any existing file.
                                 File.Copy(oldfile, fileName, true);

@@ -367,17 +367,17 @@ namespace Sounds
             double rVal; 
             // Reverses GetTime: "1:02:05" gives 3725 and "01:15" gives 75. Three or more parts are
             // read as h:m:s, otherwise as m:s.
-            string[] Test = str.Split(':');
-            if (Test.Length > 2)
+            string[] parts = str.Split(':');
+            if (parts.Length > 2)
             {
-                rVal = double.Parse(Test[0]) * 3600;
-                rVal += double.Parse(Test[1]) * 60;
-                rVal += double.Parse(Test[2]);
+                rVal = double.Parse(parts[0]) * 3600;
+                rVal += double.Parse(parts[1]) * 60;
+                rVal += double.Parse(parts[2]);
             }
             else
             {
-                rVal = double.Parse(Test[0]) * 60;
-                rVal += double.Parse(Test[1]);               
+                rVal = double.Parse(parts[0]) * 60;
+                rVal += double.Parse(parts[1]);               
             }
             return rVal;
         }

@@ -427,7 +427,7 @@ namespace Sounds
            mWriter.Write(shBytesPerSample);
            mWriter.Write(mWavFormat.BitsPerSample);
            mWriter.Write(ChunkData);
-           mWriter.Write((int)(0));
+           mWriter.Write(0);
        }
         #endregion
         #endregion
