@@ -49,14 +49,14 @@ namespace PeldaRix.Common
 
                 long Length = httpWebResponse.ContentLength;
                 Stream s = httpWebResponse.GetResponseStream();
-                long value = 0;
-                byte[] array = new byte[1024];
-                int num = s.Read(array, 0, array.Length);
-                while (num > 0)
+                long totalRead = 0;
+                byte[] buffer = new byte[1024];
+                int bytesRead = s.Read(buffer, 0, buffer.Length);
+                while (bytesRead > 0)
                 {
-                    value = (long)num + value;
-                    fileStream.Write(array, 0, num);
-                    num = s.Read(array, 0, array.Length);
+                    totalRead = bytesRead + totalRead;
+                    fileStream.Write(buffer, 0, bytesRead);
+                    bytesRead = s.Read(buffer, 0, buffer.Length);
                 }
                 fileStream.Close();
                 s.Close();
@@ -111,14 +111,14 @@ namespace PeldaRix.Common
                 long Length = httpWebResponse.ContentLength;
                 Stream s = httpWebResponse.GetResponseStream();
                 Stream output = new FileStream(path + "\\" + fname, FileMode.Create);
-                long value = 0;
-                byte[] array = new byte[1024];
-                int num = s.Read(array, 0, array.Length);
-                while (num > 0)
+                long totalRead = 0;
+                byte[] buffer = new byte[1024];
+                int bytesRead = s.Read(buffer, 0, buffer.Length);
+                while (bytesRead > 0)
                 {
-                    value = (long)num + value;
-                    output.Write(array, 0, num);
-                    num = s.Read(array, 0, array.Length);
+                    totalRead = bytesRead + totalRead;
+                    output.Write(buffer, 0, bytesRead);
+                    bytesRead = s.Read(buffer, 0, buffer.Length);
                 }
                 output.Close();
                 s.Close();

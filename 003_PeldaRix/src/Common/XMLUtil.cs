@@ -13,7 +13,7 @@ namespace PeldaRix.Common
             // The root must be an "invoke" element that carries a "name" attribute.
             if (doc.SelectSingleNode("/invoke").Attributes["name"].Value !=null)
             {
-                return doc.SelectSingleNode("/invoke").Attributes["name"].Value.ToString ();
+                return doc.SelectSingleNode("/invoke").Attributes["name"].Value;
             }
             
             return "";

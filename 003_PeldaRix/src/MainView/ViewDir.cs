@@ -377,18 +377,18 @@ namespace PeldaRix.MainView
                 && CommonUtil.IsTBSbj(_CatalogID.Substring(0, 2))
                 && _CatalogID.EndsWith("01"))
             {
-                one(_CatalogID);
+                ShowCoverTiles(_CatalogID);
             }
             else
             {
-                other(_CatalogID);
+                ShowCatalogGroups(_CatalogID);
             }
 
             flpmain.Show();
 
         }
 
-        private void one(string _CatalogID)
+        private void ShowCoverTiles(string _CatalogID)
         {
             List<string[]> l = CatalogUtil.Get4BlockSubObjByID(_CatalogID.ToUpper());
             for (int i = 0; i < l.Count; i++)
@@ -409,7 +409,7 @@ namespace PeldaRix.MainView
         /// Otherwise one UCShow is built per child. With no rows, isMutipleCol stays true, so the
         /// single-UCShow path runs.
         /// </summary>
-        private void other(string _CatalogID)
+        private void ShowCatalogGroups(string _CatalogID)
         {
             DataView dv = CatalogUtil.GetSubCataObjByID(_CatalogID);
             flpmain.Padding = new Padding(1, 1, 1, 1);

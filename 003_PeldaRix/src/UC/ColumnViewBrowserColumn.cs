@@ -126,13 +126,13 @@ namespace PeldaRix.UC
             string appdir = Application.StartupPath;
             string body = "";
             // The match is case-sensitive and needs a bare "<body>" tag. A tag with attributes or
-            // in upper case makes the whole file count as the body. For "<body>ab</body>", num1 =
-            // 0 and num2 = 8, so the length taken is 8 - 0 - 6 = 2, giving "ab".
+            // in upper case makes the whole file count as the body. For "<body>ab</body>", bodyStart =
+            // 0 and bodyEnd = 8, so the length taken is 8 - 0 - 6 = 2, giving "ab".
             if (content.IndexOf("<body>") != -1 && content.IndexOf("</body>") > content.IndexOf("<body>"))
             {
-                int num1 = content.IndexOf("<body>");
-                int num2 = content.IndexOf("</body>");
-                body = content.Substring(num1 + "<body>".Length, num2 - num1 - "<body>".Length);
+                int bodyStart = content.IndexOf("<body>");
+                int bodyEnd = content.IndexOf("</body>");
+                body = content.Substring(bodyStart + "<body>".Length, bodyEnd - bodyStart - "<body>".Length);
 
             }
             else
@@ -155,8 +155,7 @@ namespace PeldaRix.UC
         {
             if (_contentid == null || _contentid == "") return 0;
             int ss = 0;
-            DateTime dt = DateTime.Now;
-            ss = (int)(dt - starttime).TotalSeconds;
+            ss = (int)(DateTime.Now - starttime).TotalSeconds;
             new PeldaRix.MainDal.LearnInfoDal().SaveLearnInfo(ColumnID, starttime, ss);
             return ss;
         }

@@ -438,7 +438,7 @@ namespace PeldaRix.UC
                             idrm.HttpSizes.Add(smodel.FinalfileSize);
 
                             //本地文件地址
-                            string mmm = UpdateUtil.GetTorrentFullNameByUrl(httpdown);
+                            string localFile = UpdateUtil.GetTorrentFullNameByUrl(httpdown);
                             string torrentDir = UpdateUtil.GetTorrentDownDirByUrl(httpdown);
                             // The torrent directory must exist before the download writes the
                             // local file into it.
@@ -446,7 +446,7 @@ namespace PeldaRix.UC
                             {
                                 Directory.CreateDirectory(torrentDir);
                             }
-                            idrm.HttpLocalFiles.Add(mmm);
+                            idrm.HttpLocalFiles.Add(localFile);
                         }
 
                         //存入正在处理的下载任务串行化中

@@ -100,16 +100,16 @@ namespace PeldaRix.Common
                     {
                         //不是文件夹，生成文件
                         FileStream fstmpSreamWriter = File.Create(targetPath);
-                        int size2048 = 2048;
+                        int bytesRead = 2048;
                         byte[] data = new byte[2048];
                         while (true)
                         {
                             //这里是从读取流压缩文件中读2048字节到data中
-                            size2048 = s.Read(data, 0, data.Length);
-                            if (size2048 > 0)
+                            bytesRead = s.Read(data, 0, data.Length);
+                            if (bytesRead > 0)
                             {
                                 //将值写入到文件
-                                fstmpSreamWriter.Write(data, 0, size2048);
+                                fstmpSreamWriter.Write(data, 0, bytesRead);
                             }
                             else
                             {
