@@ -50,18 +50,18 @@ namespace ZalteVia.UC
             
         }
 
-        void voiceBar_eventPosChanged(double obj)
+        void voiceBar_eventPosChanged(double volume)
         {
             // The voice bar's MaxValue of 100 matches the player's 0 to 100 volume range, so the
             // bar value is used as the volume directly.
-            axmp.settings.volume = (int)obj;
+            axmp.settings.volume = (int)volume;
         }
 
-        void musicBar1_eventPosChanged(double obj)
+        void musicBar1_eventPosChanged(double percent)
         {
             // The bar reports a percentage from 0 to 100, scaled here to seconds of the current
             // item; 25 on a 240-second video seeks to 60 s.
-            axmp.Ctlcontrols.currentPosition = obj / 100 * axmp.Ctlcontrols.currentItem.duration;
+            axmp.Ctlcontrols.currentPosition = percent / 100 * axmp.Ctlcontrols.currentItem.duration;
         }
 
         /// <summary>
@@ -124,12 +124,9 @@ namespace ZalteVia.UC
                 lblName.ForeColor = System.Drawing.ColorTranslator.FromHtml("#585858");
                 lblName.BackColor = System.Drawing.Color.FromArgb(36, 35, 35);
 
-                string name=string.Empty;
                 // Buttons are numbered from 1 and padded to two digits: item 3 shows "03" and item
                 // 12 shows "12".
-                name = (i + 1).ToString().PadLeft(2, '0');
-
-                lblName.Text = name;
+                lblName.Text = (i + 1).ToString().PadLeft(2, '0');
                 lblName.Name = item.ID;
                 lblName.TextAlign = ContentAlignment.MiddleCenter;
                 lblName.Tag = item;

@@ -44,14 +44,12 @@ namespace ZalteVia.UC
 
         private void lblDescri_MouseLeave(object sender, EventArgs e)
         {
-            Color colora = ColorTranslator.FromHtml("#31383E");
-            lblName.ForeColor = colora;
+            lblName.ForeColor = ColorTranslator.FromHtml("#31383E");
         }
 
         private void lblName_MouseLeave(object sender, EventArgs e)
         {
-            Color colora = ColorTranslator.FromHtml("#31383E");
-            lblName.ForeColor = colora;
+            lblName.ForeColor = ColorTranslator.FromHtml("#31383E");
         }
 
         private void lblDescri_Click(object sender, EventArgs e)
@@ -74,14 +72,12 @@ namespace ZalteVia.UC
 
         private void lblDescri_MouseEnter(object sender, EventArgs e)
         {
-            Color colora = ColorTranslator.FromHtml("#1DBD9C");
-            lblName.ForeColor = colora;
+            lblName.ForeColor = ColorTranslator.FromHtml("#1DBD9C");
         }
 
         private void lblName_MouseEnter(object sender, EventArgs e)
         {
-            Color colora = ColorTranslator.FromHtml("#1DBD9C");
-            lblName.ForeColor = colora;
+            lblName.ForeColor = ColorTranslator.FromHtml("#1DBD9C");
         }
 
         /// <summary>
@@ -478,8 +474,7 @@ namespace ZalteVia.UC
                 }
                 // The task file is written before the thread starts, so Init can find and resume
                 // the task later.
-                string strPath = Path.Combine(Application.StartupPath, "sys", MyContext.SoftType, "downloadCache", lessonmodel.ID + ".xml");
-                downloadTask.Path = strPath;
+                downloadTask.Path = Path.Combine(Application.StartupPath, "sys", MyContext.SoftType, "downloadCache", lessonmodel.ID + ".xml");
                 LessonDownLoadUtil.GenerateTaskFile(downloadTask);
                 threadData = new LessonDownloadThreadData();
                 threadData.lessonDownload = downloadTask;
@@ -633,12 +628,12 @@ namespace ZalteVia.UC
             // completed handler still resets the row.
             try
             {
-                LessonDownloadThreadData thread = GlobalContext.listThreadData.Find(l => l.lessonmodel.ID == lm.ID);
-                if (thread != null)
+                LessonDownloadThreadData taskData = GlobalContext.listThreadData.Find(l => l.lessonmodel.ID == lm.ID);
+                if (taskData != null)
                 {
-                    thread.PercentChange -= threadData_PercentChange;
-                    thread.WorkComplete -= threadData_WorkComplete;
-                    thread.DeleteTask();
+                    taskData.PercentChange -= threadData_PercentChange;
+                    taskData.WorkComplete -= threadData_WorkComplete;
+                    taskData.DeleteTask();
                 }
                 else
                 {
