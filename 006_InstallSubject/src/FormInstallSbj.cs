@@ -539,9 +539,7 @@ namespace InstallSubject
                     // The model drives every later check, the lesson folder name and the saved
                     // row.
                     model = dal.GetInstallModel(ini);
-                    string sbjcode = model.SbjCode;
-
-                    this.SetMainBG(sbjcode);
+                    this.SetMainBG(model.SbjCode);
 
                     lbsbjpic.Visible = true;
                     lbstart.Visible = true;
