@@ -94,6 +94,8 @@ namespace Tests.InstallSubject
             MakeEdition("sxrj", "高中数学（人教版）", "rj,人教版");
             MakeEdition("sxbs", "高中数学（北师大版）", "bs,北师大版");
             MakeEdition("notitle", "", "hs,湘教版");
+            // An edition with no bookedit value is listed too (with the notice below the list).
+            MakeEdition("sxjs", "高中数学（简介）", "");
             foreach (string f in Directory.GetFiles(bin))
             {
                 File.Copy(f, Path.Combine(root, Path.GetFileName(f)));
@@ -108,7 +110,7 @@ namespace Tests.InstallSubject
             p.WaitForExit();
 
             Array.Sort(rows);
-            Assert.Equal(new[] { "高中数学（人教版）", "高中数学（北师大版）" }, rows);
+            Assert.Equal(new[] { "高中数学（人教版）", "高中数学（北师大版）", "高中数学（简介）" }, rows);
         }
 
         [Fact]
