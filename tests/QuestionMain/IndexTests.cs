@@ -87,6 +87,13 @@ namespace Tests.QuestionMain
             // The next sub-question starts with every tab label back in black.
             Click(All(subs).OfType<Label>().First(l => l.Tag is int && (int)l.Tag == 1));
             Assert.Equal(System.Drawing.Color.Black, analysis.ForeColor);
+
+            // Judging a simple question meanwhile leaves that sub-question still to be judged.
+            Click(All(Field<Control>(page, "scrollList11")).OfType<Label>().Single(l => l.Name == "lbl2"));
+            Judge(page, true);
+            Click(All(Field<Control>(page, "scrollList11")).OfType<Label>().Single(l => l.Name == "lbl4"));
+            Click(All(subs).OfType<Label>().First(l => l.Tag is int && (int)l.Tag == 1));
+            Assert.False(result.Visible);
             main.Close();
         }
 

@@ -287,14 +287,15 @@ namespace QuestionMain.QuesView
 
         private void SetClickedIDList()
         {
-            // The whole question and the current sub-question are both recorded. For a plain
-            // question nowsubqstid may be null, and null is then stored as an entry.
+            // The whole question is recorded, and the current sub-question while a grouped
+            // question is shown (for a plain one nowsubqstid still holds the last sub-question
+            // viewed).
             if (!this.clickedlist.Contains(nowqstid))
             {
                 this.clickedlist.Add(nowqstid);
             }
 
-            if (!clickedlist.Contains(nowsubqstid))
+            if (isshhowingcomplex && !clickedlist.Contains(nowsubqstid))
             {
                 clickedlist.Add(nowsubqstid);
             }

@@ -290,10 +290,10 @@ namespace QuestionMain.QuesView
                 clickedlist.Add(nowqstid);
             }
 
-            // nowsubqstid is also recorded for simple questions. It then holds the last
-            // sub-question viewed, or null. A sub-question and its parent share the same
-            // clickedlist.
-            if (!clickedlist.Contains(nowsubqstid))
+            // The sub-question on show is recorded only while a grouped question is shown; for a
+            // simple question nowsubqstid still holds the last sub-question viewed. A sub-question
+            // and its parent share the same clickedlist.
+            if (isshhowingcomplex && !clickedlist.Contains(nowsubqstid))
             {
                 clickedlist.Add(nowsubqstid);
             }
