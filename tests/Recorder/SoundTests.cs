@@ -160,6 +160,14 @@ namespace Tests.Recorder
             Assert.Equal(16000, BitConverter.ToInt32(wav, 24));
             Assert.Equal(1, BitConverter.ToInt16(wav, 22));
             Assert.Equal(16, BitConverter.ToInt16(wav, 34));
+
+            // Closing the control while a take records completes that take as well.
+            Click(Field<Label>(recorder, "lblStart"));
+            Pump(600);
+            recorder.Dispose();
+            wav = File.ReadAllBytes(Path.Combine(dir, "take.wav"));
+            Assert.True(wav.Length > 44);
+            Assert.Equal(wav.Length - 44, BitConverter.ToInt32(wav, 40));
             Directory.Delete(dir, true);
         }
     }

@@ -13,6 +13,11 @@ namespace Sounds
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
+            // A take still recording or paused is stopped, so its file is completed and closed.
+            if (disposing && mRecord != null)
+            {
+                mRecord.RecStop();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
