@@ -77,9 +77,10 @@ namespace Sounds
        public void SetFileName(string filename)
        {
            this.mFileName = filename;
-           // Creates the folder part, everything up to the last backslash, when it is missing.
+           // Creates the folder part, everything up to the last backslash, when it is missing. A
+           // bare file name has no folder part and is written to the working folder.
            string Path = filename.Substring(0, (filename.LastIndexOf("\\") + 1));
-           if (!Directory.Exists(Path))
+           if (Path != "" && !Directory.Exists(Path))
            {
                Directory.CreateDirectory(Path);
            }
@@ -332,7 +333,10 @@ namespace Sounds
        private void RecordCapturedData()
        {
            // The notify thread and RecPause may call this at the same time; the calls run one after
-           // the other, so each segment is read and written once.
+           // the other, so each segment is read and written once. After a failed write the file is
+           // closed, and later notifications write nothing.
+           if (mWriter == null)
+               return;
            byte[] CaptureData = null;
            int ReadPos, CapturePos, LockSize;
            mRecBuffer.GetCurrentPosition(out CapturePos, out ReadPos);
