@@ -287,11 +287,13 @@ namespace Sounds
             {
                 return false;
             }
-            // The previous instance is stopped and disposed before a new one replaces it.
+            // The previous instance is stopped, disposed and dropped before a new one replaces it,
+            // so a file that fails to load leaves no audio behind.
             if (this._myAudio != null)
             {
                 this._myAudio.Stop();
                 this._myAudio.Dispose();
+                this._myAudio = null;
             }
             try
             {             
@@ -461,9 +463,14 @@ namespace Sounds
         public void Play(double starTime, int Length)
         {
             // Length is in milliseconds, the unit of the timer interval. Negative values are
-            // raised to 1. Nothing is timed if the start time was rejected.
+            // raised to 1. Nothing is timed if the start time was rejected. A timer left from an
+            // earlier timed play is disposed, so it cannot stop this one.
             if (this.Play(starTime))
             {
+                if (timer != null)
+                {
+                    timer.Dispose();
+                }
                 timer = new System.Windows.Forms.Timer();
                 if (Length < 0)
                 {
