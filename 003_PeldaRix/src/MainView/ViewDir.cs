@@ -931,6 +931,11 @@ namespace PeldaRix.MainView
 
         protected override void Dispose(bool disposing)
         {
+            // Closing the screen ends the online-user polling after its current pass.
+            if (disposing)
+            {
+                bgw.CancelAsync();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
