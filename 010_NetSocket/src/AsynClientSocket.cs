@@ -88,7 +88,10 @@ namespace NetSocket
             catch
             {
                 client = null;
-                UnConnectEvent();
+                if (UnConnectEvent != null)
+                {
+                    UnConnectEvent();
+                }
             }
         }
 
@@ -101,12 +104,18 @@ namespace NetSocket
                 Socket client = (Socket)ar.AsyncState;
                 client.EndConnect(ar);
 
-                ConnectEvent();
+                if (ConnectEvent != null)
+                {
+                    ConnectEvent();
+                }
             }
             catch
             {
                 client = null;
-                UnConnectEvent();
+                if (UnConnectEvent != null)
+                {
+                    UnConnectEvent();
+                }
             }
         }
 
@@ -185,6 +194,15 @@ namespace NetSocket
                         }
                     }
 
+                }
+                else
+                {
+                    // Zero bytes: the server closed the connection.
+                    client.Close();
+                    if (DisconnectEvent != null)
+                    {
+                        DisconnectEvent();
+                    }
                 }
             }
             catch
