@@ -845,7 +845,7 @@ namespace QuestionMain.QuesDAL
                 foreach (DataRowView drv in dv)
                 {
                     SubType = drv["subType"].ToString();
-                    if (SubTypeList.IndexOf(SubType) > 0)
+                    if (SubTypeList.IndexOf(SubType) >= 0)
                     {
                         TotalCount += Convert.ToInt32(drv["TotalCount"].ToString());
                         if (Count == 0)
