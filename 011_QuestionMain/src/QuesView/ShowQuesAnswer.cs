@@ -623,14 +623,14 @@ namespace QuestionMain.QuesView
 
         private void lblSubmit_MouseEnter(object sender, EventArgs e)
         {
-            // Lookup by name returns the first control named WrongPanel in fillPanel.
-            Panel pan = (Panel)fillPanel.Controls["WrongPanel"];
+            // Both wrong-question panels are named WrongPanel, so the button's own panel is used.
+            Panel pan = (Panel)((Control)sender).Parent;
             ((Label)pan.Controls["btnSubmit"]).Image = Resources.ExamConfirm1;
         }
 
         private void lblSubmit_MouseLeave(object sender, EventArgs e)
         {
-            Panel pan = (Panel)fillPanel.Controls["WrongPanel"];
+            Panel pan = (Panel)((Control)sender).Parent;
             ((Label)pan.Controls["btnSubmit"]).Image = Resources.ExamConfirm;
         }
 
@@ -640,7 +640,7 @@ namespace QuestionMain.QuesView
         /// </summary>
         private void lblSubmitRemark_Click(object sender, EventArgs e)
         {
-            Panel pan = (Panel)fillPanel.Controls["WrongPanel"];
+            Panel pan = (Panel)((Control)sender).Parent;
             string remark = "";
             if (_exam.Pid == null || _exam.Pid.Equals(""))
             {
