@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Lib.Utils;
@@ -63,6 +64,29 @@ namespace Tests.NetSocket
             msgs.Clear();
             Assert.Null(PackageTModel.UnPackage(rest.ToArray(), ref msgs));
             Assert.Equal("{\"c\":3}", Assert.Single(msgs));
+        }
+
+        [Fact]
+        public void AsyncClientConnectsWithoutHandlersAndLearnsWhenTheServerCloses()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            AsynClientSocket client = new AsynClientSocket();
+            string got = null;
+            client.MessageReceived += (s, e) => got = e.json;
+            ManualResetEvent disconnected = new ManualResetEvent(false);
+            client.DisconnectEvent += () => disconnected.Set();
+            // No ConnectEvent handler is subscribed.
+            client.AsynInitSocket("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
+            Socket server = listener.AcceptSocket();
+            Thread.Sleep(300);
+            client.Receive();
+            server.Send(PackageTModel.Package("{\"a\":1}"));
+            Thread.Sleep(300);
+            server.Close();
+            Assert.True(disconnected.WaitOne(3000));
+            Assert.Equal("{\"a\":1}", got);
+            listener.Stop();
         }
     }
 }
